@@ -1,0 +1,532 @@
+using System;
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+
+namespace RenveTra
+{
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// Similar to ConvertByUnitIndex, but an index outside 0–3 returns -1. Callers can tell
+        /// that apart from a real value only if valid results are never negative. Empty text gives
+        /// 0.
+        /// </summary>
+        double ScaleByUnitIndex(string p, int index)
+        {
+            if (string.IsNullOrWhiteSpace(p)) return 0;
+            var val = Convert.ToDouble(p);
+            switch(index)
+            {
+                case 0:
+                    return val * 1000;
+                case 1:
+                    return val;
+                case 2:
+                    return val * 100;
+                case 3:
+                    return val * 10;
+                default:
+                    return -1;
+            }
+        }
+
+        public double math_16_cp()
+        {
+            double I9 = 0;
+            double h = 0;
+            if (ws1RadioButton1.Checked)
+            {  
+                // h is computed here but then discarded, since only the heat capacity is returned.
+                Water(GetAvgT(), ref h);
+                I9 = WaterCP(GetAvgT());
+            }
+            else if (ws1RadioButton2.Checked)
+            {
+                // The glycol concentration is parsed from ws1TextBox1 without a check, so an empty
+                // field throws here. The radio handler enables that field only for the glycol
+                // options.
+                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref h, ref I9);
+            }
+            else if (ws1RadioButton3.Checked)
+            {
+                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref h, ref I9);
+            }
+            // The property routines return heat capacity in J/(kg·K), so dividing by 1000 gives
+            // kJ/(kg·K). If no coolant radio button is checked, the result is 0.
+            return I9 / 1000;
+        }
+
+        public double math_30_cp()
+        {
+            double E20 = 0;
+            double h = 0;
+            if (ws2RadioButton1.Checked)
+            {
+                Water(GetAvgT(), ref h);
+                E20 = WaterCP(GetAvgT());
+            }
+            else if (ws2RadioButton2.Checked)
+            {
+                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref h, ref E20);
+            }
+            else if (ws2RadioButton3.Checked)
+            {
+                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref h, ref E20);
+            }
+            // Same as math_16_cp, but it reads the ws2 controls. The result is in kJ/(kg·K) and is
+            // 0 when no radio button is checked.
+            return E20 / 1000;
+        }
+
+
+
+
+        void readFile(int index) // считывание файла с данными
+        {
+            try
+            {
+                string text = null;
+                dataFromFile = null;
+                switch (index)
+                {
+                    case 0:
+                        // The path depends on the current working directory rather than the
+                        // location of the executable, so starting the program from another folder
+                        // changes which file is read.
+                        text = File.ReadAllText(Directory.GetCurrentDirectory() + "\\data.txt");
+                        break;
+                    case 1:
+                        text = File.ReadAllText(Directory.GetCurrentDirectory() + "\\data-two.txt");
+                        break;
+                }
+                // dataFromFile was cleared above, so a missing file, a parse error or an unknown
+                // index leaves it null instead of holding data from an earlier load.
+                if (text != null) dataFromFile = JsonConvert.DeserializeObject(text);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Проверьте пожалуйста файл с данными!");
+            }
+
+        }
+        // -------------------------- Часть 3
+        private void fprRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            #region DISABLE ZONE
+
+            // Every field is disabled first and then only the set for the selected mode is turned
+            // back on, so that nothing enabled by the previous mode is left active.
+            fprLabel8.Enabled = fprTextBox5.Enabled = false;
+            ComboBox combobox1 = fprComboBox1;
+            ComboBox combobox2 = fprComboBox2;
+            TextBox textbox1 = fprTextBox1;
+            TextBox textbox2 = fprTextBox2;
+            TextBox textbox3 = fprTextBox3;
+            Label label2 = fprLabel2;
+            Label label3 = fprLabel3;
+            Label label4 = fprLabel4;
+            Label label5 = fprLabel5;
+            Label label6 = fprLabel6;
+            Label label7 = fprLabel7;
+            label7.Enabled = label6.Enabled = label5.Enabled = label4.Enabled = label3.Enabled = label2.Enabled = textbox3.Enabled = textbox2.Enabled = textbox1.Enabled = combobox2.Enabled = combobox1.Enabled = false;
+
+            #endregion
+            switch ((sender as RadioButton).Name)
+            {
+                case "fprRadioButton1":
+                    ComboBox combobox_1_1 = fprComboBox1;
+                    fprLabel1.Enabled = combobox_1_1.Enabled = true;
+                    break;
+                case "fprRadioButton2":
+                    TextBox textbox_5_1 = fprTextBox2;
+                    TextBox textbox_5_2 = fprTextBox3;
+                    ComboBox combobox_5_3 = fprComboBox2;
+                    Label label_5_1 = fprLabel2;
+                    Label label_5_2 = fprLabel3;
+                    Label label_5_3 = fprLabel4;
+                    Label label_5_4 = fprLabel5;
+                    Label label_5_5 = fprLabel6;
+                    Label label_5_6 = fprLabel7;
+                    Label label_5_7 = fprLabel8;
+                    fprTextBox5.Enabled = label_5_7.Enabled = label_5_6.Enabled = label_5_5.Enabled = label_5_4.Enabled = label_5_3.Enabled = label_5_2.Enabled = label_5_1.Enabled = combobox_5_3.Enabled = textbox_5_2.Enabled = textbox_5_1.Enabled = true;
+                    break;
+            }
+        }
+
+        private void fvRadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            // Clears the previous result when the mode changes, so that it cannot be mistaken for
+            // the new mode's output.
+            fvTextBox11.Text = "";
+
+
+            #region DISABLE ZONE
+
+            ComboBox combobox1 = fvComboBox1;
+            ComboBox combobox2 = fvComboBox2;
+            TextBox textbox1 = fvTextBox1;
+            TextBox textbox2 = fvTextBox2;
+            TextBox textbox3 = fvTextBox3;
+            TextBox textbox4 = fvTextBox4;
+            Label label1 = label28;
+            Label label2 = label37;
+            Label label3 = label41;
+            Label label4 = label40;
+            TextBox textbox5 = fvTextBox5;
+            TextBox textbox6 = fvTextBox6;
+            TextBox textbox7 = fvTextBox7;
+            TextBox textbox8 = fvTextBox8;
+            TextBox textbox9 = fvTextBox9;
+            TextBox textbox10 = fvTextBox10;
+            TextBox textbox11 = fvTextBox11;
+            textbox11.Enabled = textbox10.Enabled = textbox9.Enabled = textbox8.Enabled = textbox7.Enabled = textbox6.Enabled = textbox5.Enabled = label4.Enabled = label3.Enabled = label2.Enabled = label1.Enabled = textbox4.Enabled = textbox3.Enabled = textbox2.Enabled = textbox1.Enabled = combobox2.Enabled = combobox1.Enabled = false;
+
+            #endregion
+
+            switch ((sender as RadioButton).Name)
+            {
+                case "fvRadioButton1":
+                    ComboBox combobox_1_1 = fvComboBox1;
+                    label28.Enabled = combobox_1_1.Enabled = true;
+                    break;
+                case "fvRadioButton2":
+                    // Runs before the mode 2 controls are enabled, so the temperature-dependent
+                    // values are refreshed first.
+                    changeTemp();
+                    ComboBox combobox_2_1 = fvComboBox2;
+                    Label label_2_3 = label37;
+                    Label label_2_4 = label41;
+                    label40.Enabled = label_2_4.Enabled = label_2_3.Enabled = combobox_2_1.Enabled = true;
+                    break;
+            }
+        }
+
+
+
+
+
+        private void fprComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch ((sender as ComboBox).Name)
+            {
+                case "fprComboBox1":
+                    fprTextBox1.Enabled = checkSelect(sender as ComboBox);
+                    // Clears the box when the "no unit" entry is chosen, so that a leftover number
+                    // is never read without a unit. This has to happen before conversion, which
+                    // then sees empty text and skips.
+                    fprTextBox1.Text = fprTextBox1.Enabled ? fprTextBox1.Text : "";
+                    convertArrDouble(arrConvert1, sender as ComboBox, ref fprTextBox1);
+                    break;
+                case "fprComboBox2":
+                    fprTextBox4.Enabled = checkSelect(sender as ComboBox);
+                    fprTextBox4.Text = fprTextBox4.Enabled ? fprTextBox4.Text : "";
+                    convertArr(arrConvert2, sender as ComboBox, ref fprTextBox4);
+                    break;
+            }
+        }
+
+
+
+        void convertArr(double[] arr, ComboBox cb, ref TextBox tb)
+        {
+            if (cb.SelectedIndex > 0 && !string.IsNullOrWhiteSpace(tb.Text))
+            {
+                int ind = Convert.ToInt32(cb.Tag);
+
+                // Converts from the unit chosen before the change to the newly chosen one. The Tag
+                // holds the index saved when the list dropped down, and each array entry is the
+                // size of its unit in a common base. For example, a value of 2 with old factor
+                // 1000 and new factor 1 becomes 2000. Index 0 is treated as "no unit" and is
+                // excluded by the guard above, so both subscripts are shifted by one.
+                tb.Text = (Convert.ToDouble(tb.Text) * arr[ind - 1] / arr[cb.SelectedIndex - 1]).ToString();
+            }
+        }
+
+        void convertArrDouble(double[,] arr, ComboBox cb, ref TextBox tb)
+        {
+            if (cb.SelectedIndex > 0 && !string.IsNullOrWhiteSpace(tb.Text))
+            {
+                int ind = Convert.ToInt32(cb.Tag);
+                // A Tag of 0 means the list was on the "no unit" entry before the change, so there
+                // is nothing to convert from and the text is kept as it is.
+                if (ind > 0)
+                {
+                    // This reads the two-dimensional table in the field rather than the arr
+                    // parameter, so the argument passed in has no effect on the result. The row
+                    // comes from the previous unit index and the column from the new one, and the
+                    // cell holds the direct multiplier between them.
+                    tb.Text = (Convert.ToDouble(tb.Text) * arrConvert1[ind - 1, cb.SelectedIndex - 1]).ToString();
+                }
+            }
+        }
+
+        bool checkTextBoxEmpty(TextBox tb)
+        {
+            return tb.Text == "";
+        }
+
+        bool checkSelect(ComboBox cb)
+        {
+            return cb.SelectedIndex > 0;
+        }
+
+        bool checkRadioButtons(Control c)
+        {
+            // Only a button that is both checked and enabled counts, so a checked choice inside a
+            // disabled section does not satisfy the check.
+            return c.Controls.OfType<RadioButton>().FirstOrDefault(n => n.Checked && n.Enabled) != null;
+
+        }
+
+
+        /// <summary>
+        /// Text boxes are always cleared and disabled whatever state is, because they become
+        /// enabled again only once their combo box has a unit selected. Setting SelectedIndex to 0
+        /// raises SelectedIndexChanged, which can run the handlers above. This assumes every combo
+        /// box has at least one item.
+        /// </summary>
+        void resetPanel(ref Panel c, bool state = false)
+        {
+            c.Enabled = state;
+            foreach (Control p in c.Controls)
+            {
+                if (p is TextBox)
+                {
+                    p.Text = "";
+                    p.Enabled = false;
+                }
+                else if (p is ComboBox)
+                {
+                    p.Enabled = state;
+                    (p as ComboBox).SelectedIndex = 0;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unlike resetPanel, this does not change the group's own Enabled state, and it also
+        /// unchecks its radio buttons.
+        /// </summary>
+        void resetGroupBox(ref GroupBox c, bool state = false)
+        {
+            foreach (Control p in c.Controls)
+            {
+                if (p is TextBox)
+                {
+                    p.Text = "";
+                    p.Enabled = false;
+                }
+                else if (p is ComboBox)
+                {
+                    p.Enabled = state;
+                    (p as ComboBox).SelectedIndex = 0;
+                }
+                else if (p is RadioButton) (p as RadioButton).Checked = false;
+            }
+        }
+
+
+
+        void fprTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // limitations
+
+            if (!string.IsNullOrWhiteSpace((sender as TextBox).Text))
+            {
+                double val = -1;
+                try
+                {
+                    val = Convert.ToDouble((sender as TextBox).Text);
+                }
+                catch (Exception) { }
+                // Written as !(val > 0) so that text that fails to parse, which leaves val at -1,
+                // is rejected together with zero and negative values.
+                if (!(val > 0))
+                {
+                    (sender as TextBox).Text = "";
+                    MessageBox.Show("Неверно задан расход через регулятор давления", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+
+        }
+
+        void TextBox_TextChanged_NoZero(object sender, EventArgs e)
+        {
+            // limitations
+
+            if (!string.IsNullOrWhiteSpace((sender as TextBox).Text))
+            {
+                double val = 0;
+                try
+                {
+                    val = Convert.ToDouble((sender as TextBox).Text);
+                }
+                catch (Exception) { }
+                // Text that fails to parse leaves val at 0, so non-numeric input is rejected along
+                // with a literal zero.
+                if (val == 0)
+                {
+                    (sender as TextBox).Text = "";
+                    MessageBox.Show("Введите чиловое значение, не равное нулю", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+
+        }
+
+
+        void TextBox_TextChanged_MoreZero(object sender, EventArgs e)
+        {
+            // limitations
+
+            if (!string.IsNullOrWhiteSpace((sender as TextBox).Text))
+            {
+                double val = 0;
+                try
+                {
+                    val = Convert.ToDouble((sender as TextBox).Text);
+                }
+                catch (Exception) { }
+                // Text that fails to parse stays at 0 and therefore fails this test, so only
+                // positive numbers remain in the box.
+                if (!(val > 0))
+                {
+                    (sender as TextBox).Text = "";
+                    MessageBox.Show("Введите чиловое значение, больше нуля", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Scales the text to base units according to the unit index: 0 gives ×1000, 1 gives ×1e6,
+        /// 3 gives ×1162222.22 and 4 gives ×1.16222222. Any other index, including 2, returns the
+        /// value unchanged. Empty or whitespace text returns 0, while non-numeric text throws a
+        /// FormatException.
+        /// </summary>
+        double ConvertByUnitIndex(string p, int index)
+        {
+            if (!string.IsNullOrWhiteSpace(p))
+            {
+                double val = Convert.ToDouble(p);
+                switch(index)
+                {
+                    case 0:
+                        val *= 1000;
+                        break;
+                    case 1:
+                        val *= 1E+06;
+                        break;
+                    case 3:
+                        val *= 1162222.22;
+                        break;
+                    case 4:
+                        val *= 1.16222222;
+                        break;
+                }
+                return val;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Remembers the selection before the user picks a new one. The conversion in
+        /// SelectedIndexChanged relies on this to know the old unit, so it has to run on DropDown,
+        /// before the index changes.
+        /// </summary>
+        private void setTag_ComboBox_DropDown(object sender, EventArgs e)
+        {
+            (sender as ComboBox).Tag = (sender as ComboBox).SelectedIndex;
+        }
+
+// -------------------------- Часть 2
+        private void ws1RadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            ws1TextBox2.Enabled = ws1TextBox1.Enabled = false;
+            switch ((sender as RadioButton).Name)
+            {
+                case "ws1RadioButton1":
+                    // Water needs no concentration input, so the glycol fields are cleared as well
+                    // as disabled, and stale values are not kept.
+                    ws1TextBox2.Text = ws1TextBox1.Text = "";
+                    break;
+                case "ws1RadioButton2":
+                    ws1TextBox2.Enabled = ws1TextBox1.Enabled = true;
+                    break;
+                case "ws1RadioButton3":
+                    ws1TextBox2.Enabled = ws1TextBox1.Enabled = true;
+                    break;
+            }
+        }
+
+        private void ws2RadioButton_CheckedChanged(object sender, EventArgs e)
+        {
+            ws2TextBox2.Enabled = ws2TextBox1.Enabled = false;
+            switch ((sender as RadioButton).Name)
+            {
+                case "ws2RadioButton1":
+                    ws2TextBox2.Text = ws2TextBox1.Text = "";
+                    break;
+                case "ws2RadioButton2":
+                    ws2TextBox2.Enabled = ws2TextBox1.Enabled = true;
+                    break;
+                case "ws2RadioButton3":
+                    ws2TextBox2.Enabled = ws2TextBox1.Enabled = true;
+                    break;
+            }
+        }
+
+        private void lpComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            switch ((sender as ComboBox).Name)
+            {
+                case "lp1ComboBox1":
+                    // All unit lists here share arrConvert3. Each one enables and converts only
+                    // the text box paired with it.
+                    lp1TextBox1.Enabled = checkSelect(sender as ComboBox);
+                    lp1TextBox1.Text = lp1TextBox1.Enabled ? lp1TextBox1.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox1);
+                    break;
+                case "lp1ComboBox2":
+                    lp1TextBox2.Enabled = checkSelect(sender as ComboBox);
+                    lp1TextBox2.Text = lp1TextBox2.Enabled ? lp1TextBox2.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox2);
+                    break;
+                case "lp1ComboBox3":
+                    lp1TextBox3.Enabled = checkSelect(sender as ComboBox);
+                    lp1TextBox3.Text = lp1TextBox3.Enabled ? lp1TextBox3.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox3);
+                    break;
+                case "lp1ComboBox4":
+                    lp1TextBox4.Enabled = checkSelect(sender as ComboBox);
+                    lp1TextBox4.Text = lp1TextBox4.Enabled ? lp1TextBox4.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox4);
+                    break;
+                case "lp2ComboBox1":
+                    lp2TextBox1.Enabled = checkSelect(sender as ComboBox);
+                    lp2TextBox1.Text = lp2TextBox1.Enabled ? lp2TextBox1.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp2TextBox1);
+                    break;
+                case "lp2ComboBox2":
+                    lp2TextBox2.Enabled = checkSelect(sender as ComboBox);
+                    lp2TextBox2.Text = lp2TextBox2.Enabled ? lp2TextBox2.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp2TextBox2);
+                    break;
+                case "lp3ComboBox1":
+                    lp3TextBox1.Enabled = checkSelect(sender as ComboBox);
+                    lp3TextBox1.Text = lp3TextBox1.Enabled ? lp3TextBox1.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp3TextBox1);
+                    break;
+                case "lp3ComboBox2":
+                    lp3TextBox2.Enabled = checkSelect(sender as ComboBox);
+                    lp3TextBox2.Text = lp3TextBox2.Enabled ? lp3TextBox2.Text : "";
+                    convertArr(arrConvert3, sender as ComboBox, ref lp3TextBox2);
+                    break;
+            }
+        }
+    }
+}
