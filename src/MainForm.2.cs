@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 using System.Drawing.Printing;
 using Newtonsoft.Json.Linq;
 using PdfSharp.Pdf;

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace RenveTra
+{
+    public partial class SaveForm : Form
+    {
+        public SaveForm()
+        {
+            InitializeComponent();
+        }
+    }
+}

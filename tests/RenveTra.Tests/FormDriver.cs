@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RenveTra.Tests
+{
+    /// <summary>
+    /// Drives the real MainForm as a user does: finds controls by their designer names, and answers
+    /// the modal dialogs (message boxes, SaveForm, the save dialog) that a click opens.
+    /// </summary>
+    static class FormDriver
+    {
+        static FormDriver()
+        {
+            // The program reads data.txt and images\ from the current directory.
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(MainForm).Assembly.Location));
+        }
+
+        public static MainForm Open(string startButton = null)
+        {
+            MainForm form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            if (startButton != null)
+                Get<Button>(form, startButton).PerformClick();
+            return form;
+        }
+
+        public static T Get<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        public static void Check(Control form, params string[] radioButtons)
+        {
+            foreach (string name in radioButtons)
+                Get<RadioButton>(form, name).Checked = true;
+        }
+
+        /// <summary>Chooses a unit as a user does: the list drops down (recording the old unit), then the item is picked.</summary>
+        public static void Unit(Control form, string comboBox, string unit)
+        {
+            ComboBox cb = Get<ComboBox>(form, comboBox);
+            cb.GetType().GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cb, new object[] { EventArgs.Empty });
+            cb.SelectedIndex = cb.Items.IndexOf(unit);
+        }
+
+        public static void Enter(Control form, string textBox, double value, string comboBox = null, string unit = null)
+        {
+            if (comboBox != null)
+                Unit(form, comboBox, unit);
+            Get<TextBox>(form, textBox).Text = value.ToString();
+        }
+
+        /// <summary>
+        /// Runs the action; each modal form that opens meanwhile is passed to answer, which closes it.
+        /// </summary>
+        public static void Answer(Action action, Action<Form> answer)
+        {
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().ToList())
+                    if (dialog.Modal && dialog.Visible && seen.Add(dialog))
+                        answer(dialog);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>Runs the action, closes every message box it shows and returns their texts.</summary>
+        public static List<string> Messages(Action action)
+        {
+            List<string> texts = new List<string>();
+            Answer(action, dialog =>
+            {
+                texts.Add(string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog))));
+                dialog.Close();
+            });
+            return texts;
+        }
+    }
+}
