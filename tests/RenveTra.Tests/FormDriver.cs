@@ -19,7 +19,7 @@ namespace RenveTra.Tests
         static FormDriver()
         {
             // The program reads data.txt and images\ from the current directory.
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(MainForm).Assembly.Location));
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
         }
 
         public static MainForm Open(string startButton = null)
