@@ -65,8 +65,9 @@ namespace RenveTra
 
         /// <summary>
         /// The image paths are built from the current directory, not the executable's folder, so
-        /// starting the program from another working directory breaks them. Image.FromFile throws
-        /// if the file is missing.
+        /// starting the program from another working directory breaks them. Image.FromFile gets the
+        /// path joined by Path.Combine, since under Mono it opens the file itself and does not
+        /// accept backslashes; it throws if the file is missing.
         /// </summary>
         private void changeImage()
         {
@@ -74,12 +75,12 @@ namespace RenveTra
             {
                 // Image and ImageLocation are both set because the PDF export reads ImageLocation
                 // from another picture box to get a file path.
-                vPictureBox.Image = Image.FromFile(Directory.GetCurrentDirectory() + @"\images\trv\img14.png");
+                vPictureBox.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "images", "trv", "img14.png"));
                 vPictureBox.ImageLocation = Directory.GetCurrentDirectory() + @"\images\trv\img14.png";
             }
             else if (tvRadioButton2.Checked)
             {
-                vPictureBox.Image = Image.FromFile(Directory.GetCurrentDirectory() + @"\images\trv\img15.png");
+                vPictureBox.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "images", "trv", "img15.png"));
                 vPictureBox.ImageLocation = Directory.GetCurrentDirectory() + @"\images\trv\img15.png";
             }
             else
