@@ -164,20 +164,21 @@ namespace RenveTra
         }
         /// <summary>
         /// Whenever a box is disabled its text is cleared, so stale values never reach a
-        /// calculation or the report.
+        /// calculation or the report. A box that is off only because its parent is (Mono disables
+        /// the whole form while a modal dialog is open) keeps its text.
         /// </summary>
         private void TextBox_EnabledChanged(object sender, EventArgs e)
         {
-            if (!(sender as TextBox).Enabled)
+            if (!(sender as TextBox).Enabled && (sender as TextBox).Parent.Enabled)
                 (sender as TextBox).Text = "";
         }
         /// <summary>
         /// Disabling a combo box resets it to the first item. This needs at least one item, or
-        /// setting SelectedIndex to 0 throws.
+        /// setting SelectedIndex to 0 throws. As with text boxes, a disabled parent leaves it as it is.
         /// </summary>
         private void ComboBox_EnabledChanged(object sender, EventArgs e)
         {
-            if (!(sender as ComboBox).Enabled)
+            if (!(sender as ComboBox).Enabled && (sender as ComboBox).Parent.Enabled)
                 (sender as ComboBox).SelectedIndex = 0;
         }
 

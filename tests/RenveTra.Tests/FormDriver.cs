@@ -37,6 +37,11 @@ namespace RenveTra.Tests
             return (T)form.Controls.Find(name, true).Single();
         }
 
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         public static void Check(Control form, params string[] radioButtons)
         {
             foreach (string name in radioButtons)
