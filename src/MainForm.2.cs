@@ -307,13 +307,22 @@ namespace RenveTra
             }
             #endregion
             #region 46
-            // Throws when C is empty, which happens when no project row matched.
+            // No project row has this coefficient in the selected range: column A gets the "not
+            // found" message instead.
+            if (pIndex["C"].Count() == 0)
+            {
+                pIndex["A"] = new string[] { "Решение не найдено" };
+                return pIndex;
+            }
             double choosedFinalDn = Convert.ToDouble(pIndex["C"][pIndex["C"].Count() - 1]); //выбраный конечный Dn таб. 8.10
             // Derived value falls with the square of Dn: for Dn 18.8 it equals P1_ABS *
             // convertTable[1, 5], for Dn 37.6 a quarter of that. A value of 3 or more triggers the
             // loop below, which tries larger Dn.
             double ChoosedDosageX = P1_ABS * convertTable[1, 5] * Math.Pow(18.8 / choosedFinalDn, 2);
             double ghgr = 1;
+            // From here the flag marks the end of table 10: only a Dn that is already the last one
+            // stops the loop below, whatever the table 5 search above left in it.
+            IFNumDivLast = choosedDn == Convert.ToInt32(tableColumn10[tableColumn10.Count - 1]);
             // Each pass moves to the next larger Dn in table 10 and adds a row to columns A, B and
             // C. The loop stops once the value drops below 3 or the table runs out.
             while (!IFNumDivLast && ChoosedDosageX >= 3)

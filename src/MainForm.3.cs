@@ -236,12 +236,13 @@ namespace RenveTra
                 int ind = Convert.ToInt32(cb.Tag);
 
                 // Converts from the unit chosen before the change to the newly chosen one. The Tag
-                // holds the index saved when the list dropped down, and each array entry is the
+                // holds the index of the unit before this change, and each array entry is the
                 // size of its unit in a common base. For example, a value of 2 with old factor
                 // 1000 and new factor 1 becomes 2000. Index 0 is treated as "no unit" and is
                 // excluded by the guard above, so both subscripts are shifted by one.
                 tb.Text = (Convert.ToDouble(tb.Text) * arr[ind - 1] / arr[cb.SelectedIndex - 1]).ToString();
             }
+            cb.Tag = cb.SelectedIndex; // the old unit of the next change, also one made from the keyboard
         }
 
         void convertArrDouble(double[,] arr, ComboBox cb, ref TextBox tb)
@@ -260,6 +261,7 @@ namespace RenveTra
                     tb.Text = (Convert.ToDouble(tb.Text) * arrConvert1[ind - 1, cb.SelectedIndex - 1]).ToString();
                 }
             }
+            cb.Tag = cb.SelectedIndex;
         }
 
         bool checkTextBoxEmpty(TextBox tb)
@@ -435,8 +437,8 @@ namespace RenveTra
 
         /// <summary>
         /// Remembers the selection before the user picks a new one. The conversion in
-        /// SelectedIndexChanged relies on this to know the old unit, so it has to run on DropDown,
-        /// before the index changes.
+        /// SelectedIndexChanged relies on the Tag to know the old unit; convertArr and
+        /// convertArrDouble record it again after each change, for changes made without a drop-down.
         /// </summary>
         private void setTag_ComboBox_DropDown(object sender, EventArgs e)
         {

@@ -205,6 +205,12 @@ namespace RenveTra
 					})).ToArray ();
 				}
 			}
+			// No row has this kv: column A gets the "not found" message instead.
+			if (result_dict ["C"].Count () == 0)
+			{
+				result_dict ["A"] = new string[] { "Решение не найдено" };
+				return result_dict;
+			}
 			// The last appended nominal size drives the noise factor: kcv = d·factor·(18.8/kf)².
 			// Example: kf=20 gives a multiplier of 0.94² ≈ 0.884.
 			kf = Convert.ToDouble (result_dict ["C"] [result_dict ["C"].Count () - 1]);
@@ -289,6 +295,10 @@ namespace RenveTra
 						kv_next = Convert.ToDouble (jobject_file.GetValue ("b"));
 						kas = jobject_file.GetValue ("a").ToString ();
 						kas_count++;
+						// Every further row of this size (another drive) gets its own nominal size,
+						// so "C" stays in step with "B".
+						if (kas_count > 1)
+							result_dict ["C"] = (result_dict ["C"].Concat (new string[]{ kn_info })).ToArray ();
 						result_dict ["A"] = (result_dict ["A"].Concat (new string[]{
 							kas.ToString ()
 						})).ToArray ();

@@ -207,6 +207,7 @@ namespace RenveTra
             sf.ShowDialog(this);
             textBox1.Text = sf.textBox1.Text;
             textBox2.Text = sf.textBox2.Text;
+            sf.Dispose();
 
 
             SaveFileDialog sfd = new SaveFileDialog();
@@ -458,12 +459,21 @@ namespace RenveTra
                 // or the diagram is lost.
                 var pdf = PdfGenerator.GeneratePdf(html, PdfSharp.PageSize.A4);
                 // XImage.FromFile needs ImageLocation to be a path to an existing image. A null or
-                // missing path makes the export fail here.
-                XImage image = XImage.FromFile(rPictureBox.ImageLocation);
-                XGraphics gfx = XGraphics.FromPdfPage(pdf.Pages[pdf.Pages.Count - 1]);
-                gfx.DrawImage(image, 10, 600, 500, 140);
-                pdf.Save(sfd.FileName);
-                pdf.Close();
+                // missing path makes the export fail here, and the button is re-enabled all the same.
+                try
+                {
+                    XImage image = XImage.FromFile(rPictureBox.ImageLocation);
+                    XGraphics gfx = XGraphics.FromPdfPage(pdf.Pages[pdf.Pages.Count - 1]);
+                    gfx.DrawImage(image, 10, 600, 500, 140);
+                    gfx.Dispose();
+                    image.Dispose();
+                    pdf.Save(sfd.FileName);
+                    pdf.Close();
+                }
+                finally
+                {
+                    (sender as Button).Enabled = true;
+                }
             }
             (sender as Button).Enabled = true;
         }

@@ -24,6 +24,7 @@ namespace RenveTra
                 sf.ShowDialog(this);
                 textBox3.Text = sf.textBox1.Text;
                 textBox4.Text = sf.textBox2.Text;
+                sf.Dispose();
 
                 SaveFileDialog openFileDialog1 = new SaveFileDialog();
                 openFileDialog1.Filter = "pdf files (*.pdf)|*.pdf";
@@ -215,6 +216,9 @@ namespace RenveTra
 
                     // This renders the HTML onto A4 pages with a 20-point margin.
                     PdfDocument pdf = PdfGenerator.GeneratePdf(html, PdfSharp.PageSize.A4, 20);
+                    // A failure below still re-enables the button.
+                    try
+                    {
                 XImage xi = XImage.FromFile(vPictureBox.ImageLocation);
                 // The diagram is drawn onto the last page produced from the HTML, at fixed
                 // coordinates, so it sits over whatever content the renderer placed in that area
@@ -223,8 +227,15 @@ namespace RenveTra
                 // The picture is placed 10 points from the left and 570 from the top, in a 500 by
                 // 220 box, which leaves space below for the end of an A4 page.
                 gfx.DrawImage(xi, 10, 570, 500, 220);
+                gfx.Dispose();
+                xi.Dispose();
                 pdf.Save(openFileDialog1.FileName);
                     pdf.Close();
+                    }
+                    finally
+                    {
+                        ((Button)sender).Enabled = true;
+                    }
                 }
             ((Button)sender).Enabled = true;
             

@@ -487,7 +487,7 @@ namespace RenveTra
             this.ws1TextBox1.Size = new System.Drawing.Size(80, 20);
             this.ws1TextBox1.TabIndex = 3;
             this.ws1TextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.ws1TextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.ws1TextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // ws1Label1
             // 
@@ -506,7 +506,7 @@ namespace RenveTra
             this.ws1TextBox2.Size = new System.Drawing.Size(80, 20);
             this.ws1TextBox2.TabIndex = 5;
             this.ws1TextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.ws1TextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.ws1TextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // ws1Label2
             // 
@@ -572,7 +572,7 @@ namespace RenveTra
             this.fprTextBox1.Size = new System.Drawing.Size(80, 20);
             this.fprTextBox1.TabIndex = 2;
             this.fprTextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fprTextBox1.TextChanged += new System.EventHandler(this.fprTextBox_TextChanged);
+            this.fprTextBox1.Validated += new System.EventHandler(this.fprTextBox_TextChanged);
             // 
             // fprComboBox1
             // 
@@ -635,7 +635,7 @@ namespace RenveTra
             this.fprTextBox2.Size = new System.Drawing.Size(80, 20);
             this.fprTextBox2.TabIndex = 7;
             this.fprTextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fprTextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fprTextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fprLabel3
             // 
@@ -665,7 +665,7 @@ namespace RenveTra
             this.fprTextBox3.Size = new System.Drawing.Size(80, 20);
             this.fprTextBox3.TabIndex = 10;
             this.fprTextBox3.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fprTextBox3.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fprTextBox3.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fprLabel4
             // 
@@ -695,7 +695,7 @@ namespace RenveTra
             this.fprTextBox4.Size = new System.Drawing.Size(80, 20);
             this.fprTextBox4.TabIndex = 13;
             this.fprTextBox4.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fprTextBox4.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.fprTextBox4.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // fprComboBox2
             // 
@@ -762,7 +762,7 @@ namespace RenveTra
             this.lp1TextBox1.Size = new System.Drawing.Size(80, 20);
             this.lp1TextBox1.TabIndex = 5;
             this.lp1TextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp1TextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp1TextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp1ComboBox1
             // 
@@ -808,7 +808,7 @@ namespace RenveTra
             this.lp1TextBox2.Size = new System.Drawing.Size(80, 20);
             this.lp1TextBox2.TabIndex = 9;
             this.lp1TextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp1TextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp1TextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp1ComboBox2
             // 
@@ -854,7 +854,7 @@ namespace RenveTra
             this.lp1TextBox3.Size = new System.Drawing.Size(80, 20);
             this.lp1TextBox3.TabIndex = 13;
             this.lp1TextBox3.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp1TextBox3.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp1TextBox3.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp1ComboBox3
             // 
@@ -900,7 +900,7 @@ namespace RenveTra
             this.lp1TextBox4.Size = new System.Drawing.Size(80, 20);
             this.lp1TextBox4.TabIndex = 17;
             this.lp1TextBox4.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp1TextBox4.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp1TextBox4.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp1ComboBox4
             // 
@@ -981,7 +981,7 @@ namespace RenveTra
             this.lp2TextBox1.Size = new System.Drawing.Size(80, 20);
             this.lp2TextBox1.TabIndex = 25;
             this.lp2TextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp2TextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp2TextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp2ComboBox1
             // 
@@ -1027,7 +1027,7 @@ namespace RenveTra
             this.lp2TextBox2.Size = new System.Drawing.Size(80, 20);
             this.lp2TextBox2.TabIndex = 29;
             this.lp2TextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp2TextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp2TextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp2ComboBox2
             // 
@@ -1073,7 +1073,7 @@ namespace RenveTra
             this.lp3TextBox1.Size = new System.Drawing.Size(80, 20);
             this.lp3TextBox1.TabIndex = 33;
             this.lp3TextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp3TextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp3TextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp3ComboBox1
             // 
@@ -1119,7 +1119,7 @@ namespace RenveTra
             this.lp3TextBox2.Size = new System.Drawing.Size(80, 20);
             this.lp3TextBox2.TabIndex = 37;
             this.lp3TextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lp3TextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lp3TextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lp3ComboBox2
             // 
@@ -1165,7 +1165,7 @@ namespace RenveTra
             this.calcrTextBox1.Size = new System.Drawing.Size(80, 20);
             this.calcrTextBox1.TabIndex = 41;
             this.calcrTextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.calcrTextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.calcrTextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // calcrComboBox1
             // 
@@ -1210,7 +1210,7 @@ namespace RenveTra
             this.calcrTextBox2.Size = new System.Drawing.Size(80, 20);
             this.calcrTextBox2.TabIndex = 45;
             this.calcrTextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.calcrTextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.calcrTextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // label22
             // 
@@ -1509,7 +1509,7 @@ namespace RenveTra
             this.ws2TextBox1.Size = new System.Drawing.Size(80, 20);
             this.ws2TextBox1.TabIndex = 3;
             this.ws2TextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.ws2TextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.ws2TextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // label27
             // 
@@ -1528,7 +1528,7 @@ namespace RenveTra
             this.ws2TextBox2.Size = new System.Drawing.Size(80, 20);
             this.ws2TextBox2.TabIndex = 5;
             this.ws2TextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.ws2TextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.ws2TextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // label26
             // 
@@ -1598,7 +1598,7 @@ namespace RenveTra
             this.fvTextBox1.Size = new System.Drawing.Size(80, 20);
             this.fvTextBox1.TabIndex = 2;
             this.fvTextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.fvTextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // fvComboBox1
             // 
@@ -1651,7 +1651,7 @@ namespace RenveTra
             this.fvTextBox2.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox2.TabIndex = 6;
             this.fvTextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox3
             // 
@@ -1661,7 +1661,7 @@ namespace RenveTra
             this.fvTextBox3.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox3.TabIndex = 7;
             this.fvTextBox3.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox3.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox3.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox4
             // 
@@ -1671,7 +1671,7 @@ namespace RenveTra
             this.fvTextBox4.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox4.TabIndex = 8;
             this.fvTextBox4.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox4.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox4.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox5
             // 
@@ -1681,7 +1681,7 @@ namespace RenveTra
             this.fvTextBox5.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox5.TabIndex = 9;
             this.fvTextBox5.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox5.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox5.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // label40
             // 
@@ -1701,7 +1701,7 @@ namespace RenveTra
             this.fvTextBox6.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox6.TabIndex = 11;
             this.fvTextBox6.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox6.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox6.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox7
             // 
@@ -1711,7 +1711,7 @@ namespace RenveTra
             this.fvTextBox7.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox7.TabIndex = 12;
             this.fvTextBox7.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox7.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox7.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox8
             // 
@@ -1721,7 +1721,7 @@ namespace RenveTra
             this.fvTextBox8.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox8.TabIndex = 13;
             this.fvTextBox8.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox8.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox8.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // fvTextBox9
             // 
@@ -1731,7 +1731,7 @@ namespace RenveTra
             this.fvTextBox9.Size = new System.Drawing.Size(60, 20);
             this.fvTextBox9.TabIndex = 14;
             this.fvTextBox9.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox9.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.fvTextBox9.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // label37
             // 
@@ -1751,7 +1751,7 @@ namespace RenveTra
             this.fvTextBox10.Size = new System.Drawing.Size(80, 20);
             this.fvTextBox10.TabIndex = 16;
             this.fvTextBox10.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.fvTextBox10.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.fvTextBox10.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // fvComboBox2
             // 
@@ -1820,7 +1820,7 @@ namespace RenveTra
             this.lpvTextBox1.Size = new System.Drawing.Size(80, 20);
             this.lpvTextBox1.TabIndex = 1;
             this.lpvTextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lpvTextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lpvTextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lpvComboBox1
             // 
@@ -1869,7 +1869,7 @@ namespace RenveTra
             this.lpvTextBox2.Size = new System.Drawing.Size(80, 20);
             this.lpvTextBox2.TabIndex = 1;
             this.lpvTextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.lpvTextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.lpvTextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // lpvComboBox2
             // 
@@ -1915,7 +1915,7 @@ namespace RenveTra
             this.calcvTextBox1.Size = new System.Drawing.Size(80, 20);
             this.calcvTextBox1.TabIndex = 9;
             this.calcvTextBox1.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.calcvTextBox1.TextChanged += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
+            this.calcvTextBox1.Validated += new System.EventHandler(this.TextBox_TextChanged_MoreZero);
             // 
             // calcvComboBox1
             // 
@@ -1960,7 +1960,7 @@ namespace RenveTra
             this.calcvTextBox2.Size = new System.Drawing.Size(80, 20);
             this.calcvTextBox2.TabIndex = 13;
             this.calcvTextBox2.EnabledChanged += new System.EventHandler(this.TextBox_EnabledChanged);
-            this.calcvTextBox2.TextChanged += new System.EventHandler(this.TextBox_TextChanged_NoZero);
+            this.calcvTextBox2.Validated += new System.EventHandler(this.TextBox_TextChanged_NoZero);
             // 
             // vButton
             // 

@@ -97,7 +97,7 @@ namespace RenveTra
                         if (fprRadioButton2.Checked)
                         { // Если выбран расчетный расход                            
                             if (checkTextBoxEmpty(fprTextBox2) || checkTextBoxEmpty(fprTextBox3) || checkTextBoxEmpty(fprTextBox4) || 
-                                Convert.ToDouble(fprTextBox2.Text) < Convert.ToDouble(fprTextBox3.Text))
+                                Convert.ToDouble(fprTextBox2.Text) <= Convert.ToDouble(fprTextBox3.Text))
                             { // Если хоть одно из текстбоксов не заполнено
                                 MessageBox.Show("Неверно заданы данные для вычисления расхода", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
@@ -109,8 +109,8 @@ namespace RenveTra
                         { // Если выбран расчетный расход
                             // Design flow from heat load: load × unit factor × 3.6 divided by
                             // (math_16_cp() × temperature difference), rounded to two places. The
-                            // earlier check that fprTextBox2 ≥ fprTextBox3 rules out a negative
-                            // flow, but equal temperatures still give a zero divisor.
+                            // earlier check that fprTextBox2 > fprTextBox3 rules out a negative
+                            // flow and a zero divisor.
                             p16 = Math.Round((Convert.ToDouble(fprTextBox4.Text) * arrConvert2[fprComboBox2.SelectedIndex-1] * 3.6) /
                                 (math_16_cp() * (Convert.ToDouble(fprTextBox2.Text) - Convert.ToDouble(fprTextBox3.Text))), 2);
                             fprTextBox5.Text = p16.ToString();
@@ -214,6 +214,11 @@ namespace RenveTra
                             MessageBox.Show("Не задана температура для расчета регулятора на кавитацию", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }                        
+                        if (checkTextBoxEmpty(calcrTextBox1))
+                        { // Давление перед регулятором не задано (поле пусто, пока не выбрана единица)
+                            MessageBox.Show("Не заданы параметры для расчета регулятора на кавитацию", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         // Конец, расчет регулятора на кавитацию
 
                         // Установка параметров для результатов вычислений

@@ -71,5 +71,23 @@ namespace RenveTra.Tests
                 Assert.True(Get<Button>(form, "button1").Enabled);
             }
         }
+
+        [Fact]
+        public void FailedExportLeavesButtonEnabled()
+        {
+            using (MainForm form = RegulatorTests.Filled(1))
+            {
+                Get<Button>(form, "rButton").PerformClick();
+                Get<DataGridView>(form, "dataGridView1").Rows[0].Selected = true;
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+                // the diagram picture is missing
+                string picture = Path.Combine("images", "rd", "img1.png");
+                File.Move(picture, picture + ".away");
+                try { Assert.ThrowsAny<Exception>(() => Export(form, "button1", file)); }
+                finally { File.Move(picture + ".away", picture); }
+                Assert.False(File.Exists(file));
+                Assert.True(Get<Button>(form, "button1").Enabled);
+            }
+        }
     }
 }

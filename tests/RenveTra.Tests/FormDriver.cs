@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -61,6 +62,37 @@ namespace RenveTra.Tests
             if (comboBox != null)
                 Unit(form, comboBox, unit);
             Get<TextBox>(form, textBox).Text = value.ToString();
+        }
+
+        /// <summary>Types the text key by key, then leaves the box (its Validated event).</summary>
+        public static void Type(Control form, string textBox, string text)
+        {
+            TextBox tb = Get<TextBox>(form, textBox);
+            tb.Text = "";
+            foreach (char c in text)
+                tb.Text += c;
+            tb.GetType().GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tb, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action in a folder that holds only data.txt, as edit leaves it: a catalogue other
+        /// than the shipped one, and no images.
+        /// </summary>
+        public static void WithData(Action<JObject> edit, Action action)
+        {
+            string home = Directory.GetCurrentDirectory();
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(home, "data.txt")));
+            edit(data);
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "data.txt"), data.ToString());
+            Directory.SetCurrentDirectory(folder);
+            try { action(); }
+            finally
+            {
+                Directory.SetCurrentDirectory(home);
+                Directory.Delete(folder, true);
+            }
         }
 
         /// <summary>

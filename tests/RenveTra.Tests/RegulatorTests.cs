@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static RenveTra.Tests.FormDriver;
 
@@ -114,6 +115,57 @@ namespace RenveTra.Tests
                 Enter(form, "calcrTextBox2", 150);
                 Assert.Contains("водяной пар", Assert.Single(Messages(() => Get<Button>(form, "rButton").PerformClick())));
                 Assert.False(Get<DataGridView>(form, "dataGridView1").Visible);
+            }
+            using (MainForm form = Filled(1))
+            {
+                Check(form, "fprRadioButton2");
+                Enter(form, "fprTextBox2", 80);
+                Enter(form, "fprTextBox3", 80);
+                Enter(form, "fprTextBox4", 46.5, "fprComboBox2", "кВт");
+                Assert.Contains("Неверно заданы данные для вычисления расхода", Assert.Single(Messages(() => Get<Button>(form, "rButton").PerformClick())));
+                Assert.Equal("", Get<TextBox>(form, "fprTextBox5").Text);
+            }
+            using (MainForm form = Filled(1))
+            {
+                Unit(form, "calcrComboBox1", "");
+                Assert.Contains("Не заданы параметры для расчета регулятора на кавитацию", Assert.Single(Messages(() => Get<Button>(form, "rButton").PerformClick())));
+                Assert.False(Get<DataGridView>(form, "dataGridView1").Visible);
+            }
+        }
+
+        static JToken Model(JObject data, string name)
+        {
+            return data["table71"].Single(row => (string)row["name"] == name);
+        }
+
+        [Fact]
+        public void ModelMissingFromCatalogIsReported()
+        {
+            using (MainForm form = Filled(1))
+            {
+                WithData(data => Model(data, "Р1 DN25 Kvs 6.3 (0.2-1.6)").Remove(),
+                    () => Assert.Empty(Messages(() => Get<Button>(form, "rButton").PerformClick())));
+                string[] row = Row(Get<DataGridView>(form, "dataGridView1"), 0);
+                Assert.Equal("Решение не найдено", row[0]);
+                Assert.Equal("0.2...1.6", row[4]);
+            }
+        }
+
+        [Fact]
+        public void LastKvsOfTheSeriesStillStepsToLargerDn()
+        {
+            using (MainForm form = Filled(1))
+            {
+                // Kvs 6.3 ends the series and sits on DN15, where 2 м3/ч run at 3.1 m/s
+                WithData(data =>
+                {
+                    data["table5"] = new JArray(data["table5"].Where(kvs => (double)kvs <= 6.3));
+                    Model(data, "Р1 DN25 Kvs 6.3 (0.2-1.6)")["d"] = 15;
+                    Model(data, "Р1 DN32 Kvs 10 (0.2-1.6)")["d"] = 20;
+                }, () => Assert.Empty(Messages(() => Get<Button>(form, "rButton").PerformClick())));
+                DataGridView grid = Get<DataGridView>(form, "dataGridView1");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { "Р1 DN32 Kvs 10 (0.2-1.6)", "10", "20" }, Row(grid, 1).Take(3));
             }
         }
 

@@ -16,8 +16,12 @@ namespace RenveTra.Tests
             {
                 Check(form, mode);
                 Enter(form, textBox, value, comboBox, from);
-                Unit(form, comboBox, to);
+                // from the keyboard the list does not drop down
+                ComboBox units = Get<ComboBox>(form, comboBox);
+                units.SelectedIndex = units.Items.IndexOf(to);
                 Assert.Equal(expected.ToString(), Get<TextBox>(form, textBox).Text);
+                Unit(form, comboBox, from);
+                Assert.Equal(value.ToString(), Get<TextBox>(form, textBox).Text);
                 Unit(form, comboBox, "");
                 Assert.Equal("", Get<TextBox>(form, textBox).Text);
                 Assert.False(Get<TextBox>(form, textBox).Enabled);
@@ -58,10 +62,10 @@ namespace RenveTra.Tests
         }
 
         [Theory]
-        [InlineData("fprComboBox1", "fprTextBox1", 0, "Неверно задан расход")]
-        [InlineData("lp1ComboBox1", "lp1TextBox1", -1, "больше нуля")]
-        [InlineData(null, "calcrTextBox2", 0, "не равное нулю")]
-        public void InvalidValueIsRejected(string comboBox, string textBox, double value, string message)
+        [InlineData("fprComboBox1", "fprTextBox1", 0.05, 0, "Неверно задан расход")]
+        [InlineData("lp1ComboBox1", "lp1TextBox1", 0.3, -1, "больше нуля")]
+        [InlineData(null, "calcrTextBox2", -0.5, 0, "не равное нулю")]
+        public void InvalidValueIsRejected(string comboBox, string textBox, double valid, double value, string message)
         {
             using (MainForm form = Open("button3"))
             {
@@ -69,7 +73,10 @@ namespace RenveTra.Tests
                 Enter(form, "lp1TextBox2", 1, "lp1ComboBox2", "бар");
                 if (comboBox != null)
                     Unit(form, comboBox, comboBox.StartsWith("fpr") ? "м3/ч" : "бар");
-                Assert.Contains(message, Assert.Single(Messages(() => Get<TextBox>(form, textBox).Text = value.ToString())));
+                // a value is checked once typed in full, not at each key
+                Assert.Empty(Messages(() => Type(form, textBox, valid.ToString())));
+                Assert.Equal(valid.ToString(), Get<TextBox>(form, textBox).Text);
+                Assert.Contains(message, Assert.Single(Messages(() => Type(form, textBox, value.ToString()))));
                 Assert.Equal("", Get<TextBox>(form, textBox).Text);
                 Assert.Equal("1", Get<TextBox>(form, "lp1TextBox2").Text);
             }

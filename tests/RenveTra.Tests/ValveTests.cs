@@ -1,5 +1,7 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static RenveTra.Tests.FormDriver;
 
@@ -57,6 +59,44 @@ namespace RenveTra.Tests
                 // 69.8 кВт · 3.6 / (4.196 кДж/(кг·К) · 20 К) ≈ 2994 кг/ч
                 Assert.InRange(double.Parse(Get<TextBox>(form, "fvTextBox11").Text), 2985, 3000);
                 Assert.Equal("Клапан 2Х DN15 Kvs 2.5", RegulatorTests.Row(Get<DataGridView>(form, "dataGridView2"), 0)[0]);
+            }
+        }
+
+        [Fact]
+        public void ValveMissingFromCatalogIsReported()
+        {
+            using (MainForm form = Filled(1))
+            {
+                WithData(data => data["tablev_71"].Single(row => (string)row["a"] == "Клапан 2Х DN15 Kvs 2.5").Remove(),
+                    () => Assert.Empty(Messages(() => Get<Button>(form, "vButton").PerformClick())));
+                Assert.Equal("Решение не найдено", RegulatorTests.Row(Get<DataGridView>(form, "dataGridView2"), 0)[0]);
+            }
+        }
+
+        [Fact]
+        public void ValveWithTwoDrivesKeepsEachRowOnItsDn()
+        {
+            using (MainForm form = Filled(1))
+            {
+                Enter(form, "fvTextBox1", 6.3);
+                // 6.3 м3/ч: Kvs 6.3 on DN20, then DN25 (offered with two drives), then DN32
+                WithData(data =>
+                {
+                    foreach (string drive in new[] { "Привод 1", "Привод 2" })
+                        ((JArray)data["tablev_71"]).Add(new JObject { { "a", "Клапан 2Х DN25 Kvs 4" }, { "b", 4 }, { "c", 25 }, { "k", "3 (20)" }, { "l", 16 }, { "m", drive } });
+                }, () => Assert.Empty(Messages(() => Get<Button>(form, "vButton").PerformClick())));
+                DataGridView grid = Get<DataGridView>(form, "dataGridView2");
+                Assert.Equal(new[] { "Клапан 2Х DN20 Kvs 6.3", "Клапан 2Х DN25 Kvs 4", "Клапан 2Х DN25 Kvs 4", "Клапан 2Х DN32 Kvs 16" },
+                    Enumerable.Range(0, grid.Rows.Count).Select(i => RegulatorTests.Row(grid, i)[0]));
+                for (int i = 0; i < grid.Rows.Count; i++)
+                {
+                    string[] row = RegulatorTests.Row(grid, i);
+                    Assert.Equal(row[0].Split(' ')[2], "DN" + row[2]);
+                }
+                string[] first = RegulatorTests.Row(grid, 1), second = RegulatorTests.Row(grid, 2);
+                Assert.Equal(new[] { "Привод 1", "Привод 2" }, new[] { first[12], second[12] });
+                Assert.Equal(first[3], second[3]);
+                Assert.Equal(first[6], second[6]);
             }
         }
 
