@@ -119,38 +119,16 @@ namespace RenveTra
             // Every field is disabled first and then only the set for the selected mode is turned
             // back on, so that nothing enabled by the previous mode is left active.
             fprLabel8.Enabled = fprTextBox5.Enabled = false;
-            ComboBox combobox1 = fprComboBox1;
-            ComboBox combobox2 = fprComboBox2;
-            TextBox textbox1 = fprTextBox1;
-            TextBox textbox2 = fprTextBox2;
-            TextBox textbox3 = fprTextBox3;
-            Label label2 = fprLabel2;
-            Label label3 = fprLabel3;
-            Label label4 = fprLabel4;
-            Label label5 = fprLabel5;
-            Label label6 = fprLabel6;
-            Label label7 = fprLabel7;
-            label7.Enabled = label6.Enabled = label5.Enabled = label4.Enabled = label3.Enabled = label2.Enabled = textbox3.Enabled = textbox2.Enabled = textbox1.Enabled = combobox2.Enabled = combobox1.Enabled = false;
+            fprLabel7.Enabled = fprLabel6.Enabled = fprLabel5.Enabled = fprLabel4.Enabled = fprLabel3.Enabled = fprLabel2.Enabled = fprTextBox3.Enabled = fprTextBox2.Enabled = fprTextBox1.Enabled = fprComboBox2.Enabled = fprComboBox1.Enabled = false;
 
             #endregion
             switch ((sender as RadioButton).Name)
             {
                 case "fprRadioButton1":
-                    ComboBox combobox_1_1 = fprComboBox1;
-                    fprLabel1.Enabled = combobox_1_1.Enabled = true;
+                    fprLabel1.Enabled = fprComboBox1.Enabled = true;
                     break;
                 case "fprRadioButton2":
-                    TextBox textbox_5_1 = fprTextBox2;
-                    TextBox textbox_5_2 = fprTextBox3;
-                    ComboBox combobox_5_3 = fprComboBox2;
-                    Label label_5_1 = fprLabel2;
-                    Label label_5_2 = fprLabel3;
-                    Label label_5_3 = fprLabel4;
-                    Label label_5_4 = fprLabel5;
-                    Label label_5_5 = fprLabel6;
-                    Label label_5_6 = fprLabel7;
-                    Label label_5_7 = fprLabel8;
-                    fprTextBox5.Enabled = label_5_7.Enabled = label_5_6.Enabled = label_5_5.Enabled = label_5_4.Enabled = label_5_3.Enabled = label_5_2.Enabled = label_5_1.Enabled = combobox_5_3.Enabled = textbox_5_2.Enabled = textbox_5_1.Enabled = true;
+                    fprTextBox5.Enabled = fprLabel8.Enabled = fprLabel7.Enabled = fprLabel6.Enabled = fprLabel5.Enabled = fprLabel4.Enabled = fprLabel3.Enabled = fprLabel2.Enabled = fprComboBox2.Enabled = fprTextBox3.Enabled = fprTextBox2.Enabled = true;
                     break;
             }
         }
@@ -164,41 +142,20 @@ namespace RenveTra
 
             #region DISABLE ZONE
 
-            ComboBox combobox1 = fvComboBox1;
-            ComboBox combobox2 = fvComboBox2;
-            TextBox textbox1 = fvTextBox1;
-            TextBox textbox2 = fvTextBox2;
-            TextBox textbox3 = fvTextBox3;
-            TextBox textbox4 = fvTextBox4;
-            Label label1 = label28;
-            Label label2 = label37;
-            Label label3 = label41;
-            Label label4 = label40;
-            TextBox textbox5 = fvTextBox5;
-            TextBox textbox6 = fvTextBox6;
-            TextBox textbox7 = fvTextBox7;
-            TextBox textbox8 = fvTextBox8;
-            TextBox textbox9 = fvTextBox9;
-            TextBox textbox10 = fvTextBox10;
-            TextBox textbox11 = fvTextBox11;
-            textbox11.Enabled = textbox10.Enabled = textbox9.Enabled = textbox8.Enabled = textbox7.Enabled = textbox6.Enabled = textbox5.Enabled = label4.Enabled = label3.Enabled = label2.Enabled = label1.Enabled = textbox4.Enabled = textbox3.Enabled = textbox2.Enabled = textbox1.Enabled = combobox2.Enabled = combobox1.Enabled = false;
+            fvTextBox11.Enabled = fvTextBox10.Enabled = fvTextBox9.Enabled = fvTextBox8.Enabled = fvTextBox7.Enabled = fvTextBox6.Enabled = fvTextBox5.Enabled = label40.Enabled = label41.Enabled = label37.Enabled = label28.Enabled = fvTextBox4.Enabled = fvTextBox3.Enabled = fvTextBox2.Enabled = fvTextBox1.Enabled = fvComboBox2.Enabled = fvComboBox1.Enabled = false;
 
             #endregion
 
             switch ((sender as RadioButton).Name)
             {
                 case "fvRadioButton1":
-                    ComboBox combobox_1_1 = fvComboBox1;
-                    label28.Enabled = combobox_1_1.Enabled = true;
+                    label28.Enabled = fvComboBox1.Enabled = true;
                     break;
                 case "fvRadioButton2":
                     // Runs before the mode 2 controls are enabled, so the temperature-dependent
                     // values are refreshed first.
                     changeTemp();
-                    ComboBox combobox_2_1 = fvComboBox2;
-                    Label label_2_3 = label37;
-                    Label label_2_4 = label41;
-                    label40.Enabled = label_2_4.Enabled = label_2_3.Enabled = combobox_2_1.Enabled = true;
+                    label40.Enabled = label41.Enabled = label37.Enabled = fvComboBox2.Enabled = true;
                     break;
             }
         }
@@ -217,19 +174,19 @@ namespace RenveTra
                     // is never read without a unit. This has to happen before conversion, which
                     // then sees empty text and skips.
                     fprTextBox1.Text = fprTextBox1.Enabled ? fprTextBox1.Text : "";
-                    convertArrDouble(arrConvert1, sender as ComboBox, ref fprTextBox1);
+                    convertArrDouble(arrConvert1, sender as ComboBox, fprTextBox1);
                     break;
                 case "fprComboBox2":
                     fprTextBox4.Enabled = checkSelect(sender as ComboBox);
                     fprTextBox4.Text = fprTextBox4.Enabled ? fprTextBox4.Text : "";
-                    convertArr(arrConvert2, sender as ComboBox, ref fprTextBox4);
+                    convertArr(arrConvert2, sender as ComboBox, fprTextBox4);
                     break;
             }
         }
 
 
 
-        void convertArr(double[] arr, ComboBox cb, ref TextBox tb)
+        void convertArr(double[] arr, ComboBox cb, TextBox tb)
         {
             if (cb.SelectedIndex > 0 && !string.IsNullOrWhiteSpace(tb.Text))
             {
@@ -245,7 +202,7 @@ namespace RenveTra
             cb.Tag = cb.SelectedIndex; // the old unit of the next change, also one made from the keyboard
         }
 
-        void convertArrDouble(double[,] arr, ComboBox cb, ref TextBox tb)
+        void convertArrDouble(double[,] arr, ComboBox cb, TextBox tb)
         {
             if (cb.SelectedIndex > 0 && !string.IsNullOrWhiteSpace(tb.Text))
             {
@@ -254,11 +211,9 @@ namespace RenveTra
                 // is nothing to convert from and the text is kept as it is.
                 if (ind > 0)
                 {
-                    // This reads the two-dimensional table in the field rather than the arr
-                    // parameter, so the argument passed in has no effect on the result. The row
-                    // comes from the previous unit index and the column from the new one, and the
-                    // cell holds the direct multiplier between them.
-                    tb.Text = (Convert.ToDouble(tb.Text) * arrConvert1[ind - 1, cb.SelectedIndex - 1]).ToString();
+                    // The row comes from the previous unit index and the column from the new one,
+                    // and the cell holds the direct multiplier between them.
+                    tb.Text = (Convert.ToDouble(tb.Text) * arr[ind - 1, cb.SelectedIndex - 1]).ToString();
                 }
             }
             cb.Tag = cb.SelectedIndex;
@@ -289,7 +244,7 @@ namespace RenveTra
         /// raises SelectedIndexChanged, which can run the handlers above. This assumes every combo
         /// box has at least one item.
         /// </summary>
-        void resetPanel(ref Panel c, bool state = false)
+        void resetPanel(Panel c, bool state = false)
         {
             c.Enabled = state;
             foreach (Control p in c.Controls)
@@ -311,7 +266,7 @@ namespace RenveTra
         /// Unlike resetPanel, this does not change the group's own Enabled state, and it also
         /// unchecks its radio buttons.
         /// </summary>
-        void resetGroupBox(ref GroupBox c, bool state = false)
+        void resetGroupBox(GroupBox c, bool state = false)
         {
             foreach (Control p in c.Controls)
             {
@@ -491,42 +446,42 @@ namespace RenveTra
                     // the text box paired with it.
                     lp1TextBox1.Enabled = checkSelect(sender as ComboBox);
                     lp1TextBox1.Text = lp1TextBox1.Enabled ? lp1TextBox1.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, lp1TextBox1);
                     break;
                 case "lp1ComboBox2":
                     lp1TextBox2.Enabled = checkSelect(sender as ComboBox);
                     lp1TextBox2.Text = lp1TextBox2.Enabled ? lp1TextBox2.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox2);
+                    convertArr(arrConvert3, sender as ComboBox, lp1TextBox2);
                     break;
                 case "lp1ComboBox3":
                     lp1TextBox3.Enabled = checkSelect(sender as ComboBox);
                     lp1TextBox3.Text = lp1TextBox3.Enabled ? lp1TextBox3.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox3);
+                    convertArr(arrConvert3, sender as ComboBox, lp1TextBox3);
                     break;
                 case "lp1ComboBox4":
                     lp1TextBox4.Enabled = checkSelect(sender as ComboBox);
                     lp1TextBox4.Text = lp1TextBox4.Enabled ? lp1TextBox4.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp1TextBox4);
+                    convertArr(arrConvert3, sender as ComboBox, lp1TextBox4);
                     break;
                 case "lp2ComboBox1":
                     lp2TextBox1.Enabled = checkSelect(sender as ComboBox);
                     lp2TextBox1.Text = lp2TextBox1.Enabled ? lp2TextBox1.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp2TextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, lp2TextBox1);
                     break;
                 case "lp2ComboBox2":
                     lp2TextBox2.Enabled = checkSelect(sender as ComboBox);
                     lp2TextBox2.Text = lp2TextBox2.Enabled ? lp2TextBox2.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp2TextBox2);
+                    convertArr(arrConvert3, sender as ComboBox, lp2TextBox2);
                     break;
                 case "lp3ComboBox1":
                     lp3TextBox1.Enabled = checkSelect(sender as ComboBox);
                     lp3TextBox1.Text = lp3TextBox1.Enabled ? lp3TextBox1.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp3TextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, lp3TextBox1);
                     break;
                 case "lp3ComboBox2":
                     lp3TextBox2.Enabled = checkSelect(sender as ComboBox);
                     lp3TextBox2.Text = lp3TextBox2.Enabled ? lp3TextBox2.Text : "";
-                    convertArr(arrConvert3, sender as ComboBox, ref lp3TextBox2);
+                    convertArr(arrConvert3, sender as ComboBox, lp3TextBox2);
                     break;
             }
         }

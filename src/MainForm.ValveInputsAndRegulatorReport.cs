@@ -23,7 +23,7 @@ namespace RenveTra
         /// <returns></returns>
         bool firstMoreSecondDouble(string s1, string s2)
         {
-            if (!string.IsNullOrWhiteSpace(s1) && !string.IsNullOrWhiteSpace(s2) && !string.IsNullOrEmpty(s1) && !string.IsNullOrEmpty(s2) && Convert.ToDouble(s1) > Convert.ToDouble(s2))
+            if (!string.IsNullOrWhiteSpace(s1) && !string.IsNullOrWhiteSpace(s2) && Convert.ToDouble(s1) > Convert.ToDouble(s2))
                 return true;
             return false;
         }
@@ -37,16 +37,16 @@ namespace RenveTra
             switch ((sender as ComboBox).Name)
             {
                 case "fvComboBox1":
-                    fvTextBox1.Enabled = checkSelect((sender as ComboBox));
+                    fvTextBox1.Enabled = checkSelect(sender as ComboBox);
                     // Text is kept only while the box is enabled. The conversion call is made
                     // after the Enabled state is set.
                     fvTextBox1.Text = fvTextBox1.Enabled ? fvTextBox1.Text : "";
-                    convertArrDouble(arrConvert1, (sender as ComboBox), ref fvTextBox1);
+                    convertArrDouble(arrConvert1, sender as ComboBox, fvTextBox1);
                     break;
                 case "fvComboBox2":
-                    fvTextBox10.Enabled = checkSelect((sender as ComboBox));
+                    fvTextBox10.Enabled = checkSelect(sender as ComboBox);
                     fvTextBox10.Text = fvTextBox10.Enabled ? fvTextBox10.Text : "";
-                    convertArr(arrConvert2, (sender as ComboBox), ref fvTextBox10);
+                    convertArr(arrConvert2, sender as ComboBox, fvTextBox10);
                     break;
             }
         }
@@ -125,14 +125,14 @@ namespace RenveTra
             switch ((sender as ComboBox).Name)
             {
                 case "lpvComboBox1":
-                    lpvTextBox1.Enabled = checkSelect((sender as ComboBox));
+                    lpvTextBox1.Enabled = checkSelect(sender as ComboBox);
                     lpvTextBox1.Text = lpvTextBox1.Enabled ? lpvTextBox1.Text : "";
-                    convertArr(arrConvert3, (sender as ComboBox), ref lpvTextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, lpvTextBox1);
                     break;
                 case "lpvComboBox2":
-                    lpvTextBox2.Enabled = checkSelect((sender as ComboBox));
+                    lpvTextBox2.Enabled = checkSelect(sender as ComboBox);
                     lpvTextBox2.Text = lpvTextBox2.Enabled ? lpvTextBox2.Text : "";
-                    convertArr(arrConvert3, (sender as ComboBox), ref lpvTextBox2);
+                    convertArr(arrConvert3, sender as ComboBox, lpvTextBox2);
                     break;
             }
         }
@@ -142,9 +142,9 @@ namespace RenveTra
             switch ((sender as ComboBox).Name)
             {
                 case "calcvComboBox1":
-                    calcvTextBox1.Enabled = checkSelect((sender as ComboBox));
+                    calcvTextBox1.Enabled = checkSelect(sender as ComboBox);
                     calcvTextBox1.Text = calcvTextBox1.Enabled ? calcvTextBox1.Text : "";
-                    convertArr(arrConvert3, (sender as ComboBox), ref calcvTextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, calcvTextBox1);
                     break;
             }
         }
@@ -156,9 +156,9 @@ namespace RenveTra
             switch ((sender as ComboBox).Name)
             {
                 case "calcrComboBox1":
-                    calcrTextBox1.Enabled = checkSelect((sender as ComboBox));
+                    calcrTextBox1.Enabled = checkSelect(sender as ComboBox);
                     calcrTextBox1.Text = calcrTextBox1.Enabled ? calcrTextBox1.Text : "";
-                    convertArr(arrConvert3, (sender as ComboBox), ref calcrTextBox1);
+                    convertArr(arrConvert3, sender as ComboBox, calcrTextBox1);
                     break;
             }
         }

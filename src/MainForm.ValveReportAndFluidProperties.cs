@@ -37,11 +37,11 @@ namespace RenveTra
                     // The existing file is deleted first. If the delete throws, the file is taken
                     // to be open elsewhere, so the user is asked to close it, the button is
                     // re-enabled and nothing is written.
-                    if (System.IO.File.Exists(openFileDialog1.FileName))
+                    if (File.Exists(openFileDialog1.FileName))
                     {
                         try
                         {
-                            System.IO.File.Delete(openFileDialog1.FileName);
+                            File.Delete(openFileDialog1.FileName);
                         }
                         catch (Exception)
                         {
@@ -73,7 +73,7 @@ namespace RenveTra
                     string html =
                         "<style type=\"text/css\">table { table-layout: fixed; width: 100%; border-collapse: collapse;page-break-inside: avoid;margin: 0 0 10px 0; padding: 0; } td { border:solid 1px #00000;border-collapse: collapse;text-align: left;font-style: none; font-size:12px } td, p, img { page-break-inside: avoid; }img { max-width: 100%; }</style>" +
                         "<p align=right><font size=6px> Версия: " + Assembly.GetExecutingAssembly().GetName().Version.ToString() + "</font></p>" +
-                        "<img style=\"width:550px;\" src=\"" + System.IO.Directory.GetCurrentDirectory() + "\\images\\hf\\h.jpg\"/>";
+                        "<img style=\"width:550px;\" src=\"" + Directory.GetCurrentDirectory() + "\\images\\hf\\h.jpg\"/>";
 
 
                     IEnumerable<RadioButton> radioButtons = null;
