@@ -11,13 +11,13 @@ namespace RenveTra
 		/// Builds result columns keyed by letter, one entry per candidate valve. Every key starts
 		/// as an empty array so callers can index any key even after an early return.
 		/// </summary>
-		private Dictionary<string, string []> generatedTableV (Dictionary<string, double> g_dict)
+		private Dictionary<string, string []> generatedTableV (Dictionary<string, double> inputs)
 		{ //Подчитать диаметры и потерю давления
-			double kv = 0, d = 0, p2 = 0, p2_abs = 0, z = 0;
-			int kn = 0;
-			double kf = 0, kv_next = 0, kv_min = 0;
-			string kn_info;
-			List<string> dq, dr, ds, dt, du, dv, dw;
+			double kv = 0, flow = 0, valveLoss = 0, sectionLoss = 0, density = 0;
+			int dn = 0;
+			double finalDn = 0, kv_next = 0, requiredKv = 0;
+			string dnText;
+			List<string> velocityColumn, authorityColumn, qualityColumn, noiseColumn, limitDropColumn, cavitationColumn, actualLossColumn;
 			Dictionary<string, string []> result_dict = new Dictionary<string, string []> {
 				{
 					"A",
@@ -72,116 +72,115 @@ namespace RenveTra
 					new string[0]
 				}
 			};
-			d = g_dict ["p30"];
+			flow = inputs ["p30"];
 			// SelectedIndex−1 assumes the first combo item has no conversion factor. Selecting it
 			// gives index −1 and throws.
-			p2 = Convert.ToDouble (lpvTextBox1.Text) * arrConvert3 [lpvComboBox1.SelectedIndex - 1];
-			p2_abs = Convert.ToDouble (lpvTextBox2.Text) * arrConvert3 [lpvComboBox2.SelectedIndex - 1];
+			valveLoss = Convert.ToDouble (lpvTextBox1.Text) * arrConvert3 [lpvComboBox1.SelectedIndex - 1];
+			sectionLoss = Convert.ToDouble (lpvTextBox2.Text) * arrConvert3 [lpvComboBox2.SelectedIndex - 1];
 			if (ws2RadioButton1.Checked)
 			{
-				Water (GetAvgT (), ref z);
+				Water (GetAvgT (), ref density);
 			}
 			else if (ws2RadioButton2.Checked)
 			{
-				double L = Convert.ToDouble (ws2TextBox1.Text);
+				double glycolShare = Convert.ToDouble (ws2TextBox1.Text);
 				// Glycol property tables are looked up at the temperature rounded to the nearest
 				// 10.
-				double T = Math.Round (GetAvgT () / 10.0) * 10;
-				double E = 0;
-				EthyleneGlycolProperties (T, L, ref z, ref E);
+				double avgT = Math.Round (GetAvgT () / 10.0) * 10;
+				double heatCapacity = 0;
+				EthyleneGlycolProperties (avgT, glycolShare, ref density, ref heatCapacity);
 			}
 			else if (ws2RadioButton3.Checked)
 			{
-				double pr = Convert.ToDouble (ws2TextBox1.Text); // Массовая концентрация пропиленгликоля
-				double e_t = Math.Round (GetAvgT () / 10.0) * 10;
-				double ro = 0;
-				PropyleneGlycolProperties (e_t, pr, ref z, ref ro);
+				double glycolShare = Convert.ToDouble (ws2TextBox1.Text); // Массовая концентрация пропиленгликоля
+				double avgT = Math.Round (GetAvgT () / 10.0) * 10;
+				double heatCapacity = 0;
+				PropyleneGlycolProperties (avgT, glycolShare, ref density, ref heatCapacity);
 			}
 			// Больший и меньший перепад давления (Высчитывание)
-			if (p2 > p2_abs)
+			if (valveLoss > sectionLoss)
 			{
-				// kv = flow·0.01/√(Δp·0.001·z), using the larger of the two pressure drops, which
-				// gives the smaller kv. Example: d=2000, Δp=20000, z=1 gives 20/√20 ≈ 4.47.
-				kv = kv_min = d * 0.01 / Math.Sqrt (p2 * 0.001 * z);
+				// kv = flow·0.01/√(Δp·0.001·density), using the larger of the two pressure drops,
+				// which gives the smaller kv. Example: flow=2000, Δp=20000, density=1 gives
+				// 20/√20 ≈ 4.47.
+				kv = requiredKv = flow * 0.01 / Math.Sqrt (valveLoss * 0.001 * density);
 			}
 			else
 			{
-				kv = kv_min = d * 0.01 / Math.Sqrt (p2_abs * 0.001 * z);
+				kv = requiredKv = flow * 0.01 / Math.Sqrt (sectionLoss * 0.001 * density);
 			}
-			JArray table_kv, table_kn, table_kpr;
+			JArray kvSeries, dnSeries, valveTable;
 			if (tvRadioButton1.Checked)
 			{
-				table_kv = dataFromFile.table5v;
-				table_kn = dataFromFile.table10;
-				table_kpr = dataFromFile.tablev_71;
+				kvSeries = dataFromFile.table5v;
+				dnSeries = dataFromFile.table10;
+				valveTable = dataFromFile.tablev_71;
 			}
 			else
 			{
-				table_kv = dataFromFile.table6v;
-				table_kn = dataFromFile.table11;
-				table_kpr = dataFromFile.tablev_713;
+				kvSeries = dataFromFile.table6v;
+				dnSeries = dataFromFile.table11;
+				valveTable = dataFromFile.tablev_713;
 			}
-			double kv_main = Convert.ToDouble (table_kv [0]);
-			int kn_main = Convert.ToInt32 (table_kn [table_kn.Count - 1]);
+			double tableKv = Convert.ToDouble (kvSeries [0]);
+			int tableDn = Convert.ToInt32 (dnSeries [dnSeries.Count - 1]);
 			bool break_out = false;
-			if (kv_main == Convert.ToDouble (table_kv [0]))
+			if (tableKv == Convert.ToDouble (kvSeries [0]))
 			{
 				// Значение с таблицы
-				foreach ( var kv_item in table_kv )
+				foreach ( var kv_item in kvSeries )
 				{
-					double kv_item_dou = ( double )kv_item;
+					double kvItem = ( double )kv_item;
 					// For an ascending table this keeps the largest tabulated kv that does not
 					// exceed the computed one.
-					if (kv_item_dou >= kv_main && kv_item_dou <= kv)
+					if (kvItem >= tableKv && kvItem <= kv)
 					{
-						kv_main = kv_item_dou;
+						tableKv = kvItem;
 					}
 				}
 			}
 			else
 			{
-				double kv_min_par = Convert.ToDouble (table_kv [table_kv.Count - 1]);
-				foreach ( var kv_item in table_kv )
+				double nearestKv = Convert.ToDouble (kvSeries [kvSeries.Count - 1]);
+				foreach ( var kv_item in kvSeries )
 				{
-					double kv_item_dou = ( double )kv_item;
-					if (kv_item_dou <= kv_min_par && kv_item_dou >= kv && kv_item_dou > kv_main)
+					double kvItem = ( double )kv_item;
+					if (kvItem <= nearestKv && kvItem >= kv && kvItem > tableKv)
 					{
-						kv_min_par = kv_item_dou;
+						nearestKv = kvItem;
 					}
 				}
-				kv_main = kv_min_par;
+				tableKv = nearestKv;
 			}
 			// Минимальное Kv
-			if (kv_main == Convert.ToDouble (table_kv [0]))
+			if (tableKv == Convert.ToDouble (kvSeries [0]))
 			{
-				kv = kv_main;
+				kv = tableKv;
 			}
 			// Решение не найдено
-			if (kv < kv_main)
+			if (kv < tableKv)
 			{
 				break_out = true;
-				kn_info = "";
-				kn_info += "Решение не найдено";
-				result_dict ["B"] = kn_info.Split ('&');
+				result_dict ["B"] = new string[] { "Решение не найдено" };
 				return result_dict;
 			}
 			// Rounded to two decimals so the exact comparison against the "b" column of the
 			// reference table can match.
-			kv = Math.Round (kv_main, 2);
-			// Высчитываем Kn
-			kn = 0;
+			kv = Math.Round (tableKv, 2);
+			// Высчитываем DN
+			dn = 0;
 			// Наружен диаметр Dn
-			kf = 0;
+			finalDn = 0;
 			// Кавитация и шум
-			double kcv;
-			foreach ( var v in table_kpr )
+			double velocity;
+			foreach ( var v in valveTable )
 			{
 				var jobject_file = v as JObject;
-				// Exact match on kv. Every row with this kv is appended, and kn ends up as the
+				// Exact match on kv. Every row with this kv is appended, and dn ends up as the
 				// nominal size of the last matching row.
 				if (Convert.ToDouble (jobject_file.GetValue ("b")) == kv)
 				{
-					kn = int.Parse (jobject_file.GetValue ("c").ToString ());
+					dn = int.Parse (jobject_file.GetValue ("c").ToString ());
 					kv_next = kv;
 					result_dict ["A"] = (result_dict ["A"].Concat (new string[]{
 						jobject_file.GetValue ("a").ToString ()
@@ -195,7 +194,7 @@ namespace RenveTra
 					// For nominal sizes up to 100 this value comes from the radio button, not from
 					// the table.
 					result_dict ["K"] = (result_dict ["K"].Concat (new string[]{
-						kn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
+						dn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
 					})).ToArray ();
 					result_dict ["L"] = (result_dict ["L"].Concat (new string[]{
 						jobject_file.GetValue ("l").ToString ()
@@ -211,102 +210,100 @@ namespace RenveTra
 				result_dict ["A"] = new string[] { "Решение не найдено" };
 				return result_dict;
 			}
-			// The last appended nominal size drives the noise factor: kcv = d·factor·(18.8/kf)².
-			// Example: kf=20 gives a multiplier of 0.94² ≈ 0.884.
-			kf = Convert.ToDouble (result_dict ["C"] [result_dict ["C"].Count () - 1]);
-			kcv = d * convertTable [1, 5] * Math.Pow (18.8 / kf, 2);
-			double pressure_loss = 1;
-			// While kcv is 3 or more (noise range), step up to the next nominal size. The loop
+			// The last appended nominal size drives the outlet velocity:
+			// velocity = flow·factor·(18.8/finalDn)². Example: finalDn=20 gives a multiplier of
+			// 0.94² ≈ 0.884.
+			finalDn = Convert.ToDouble (result_dict ["C"] [result_dict ["C"].Count () - 1]);
+			velocity = flow * convertTable [1, 5] * Math.Pow (18.8 / finalDn, 2);
+			double actualLoss = 1;
+			// While velocity is 3 or more (noise range), step up to the next nominal size. The loop
 			// stops after the largest size in the table.
-			while (!break_out && kcv >= 3)
+			while (!break_out && velocity >= 3)
 			{
 				if (break_out)
 				{
 					break;
 				}
-				if (kn_main == Convert.ToDouble (table_kn [table_kn.Count - 1]))
+				if (tableDn == Convert.ToDouble (dnSeries [dnSeries.Count - 1]))
 				{
-					foreach ( var kn_item in table_kn )
+					foreach ( var dn_item in dnSeries )
 					{
-						int kn_item_dou = ( int )kn_item;
-						// Takes the smallest tabulated size above the current kn.
-						if (kn_item_dou <= kn_main && kn_item_dou > kn)
+						int dnItem = ( int )dn_item;
+						// Takes the smallest tabulated size above the current dn.
+						if (dnItem <= tableDn && dnItem > dn)
 						{
-							kn_main = kn_item_dou;
+							tableDn = dnItem;
 						}
 					}
 				}
 				else
 				{
-					int kn_min_par = Convert.ToInt32 (table_kn [table_kn.Count - 1]);
-					foreach ( var kn_item in table_kn )
+					int nearestDn = Convert.ToInt32 (dnSeries [dnSeries.Count - 1]);
+					foreach ( var dn_item in dnSeries )
 					{
-						int kn_item_dou = ( int )kn_item;
-						if (kn_item_dou <= kn_min_par && kn_item_dou >= kn && kn_item_dou > kn_main)
+						int dnItem = ( int )dn_item;
+						if (dnItem <= nearestDn && dnItem >= dn && dnItem > tableDn)
 						{
-							kn_min_par = kn_item_dou;
+							nearestDn = dnItem;
 						}
 					}
-					kn_main = kn_min_par;
+					tableDn = nearestDn;
 				}
-				if (kn_main == Convert.ToDouble (table_kn [table_kn.Count - 1]))
+				if (tableDn == Convert.ToDouble (dnSeries [dnSeries.Count - 1]))
 				{
 					break_out = true;
 				}
 				// No larger size exists. The message is appended to "C" and the partially filled
 				// columns are returned.
-				if (kn > kn_main)
+				if (dn > tableDn)
 				{
 					break_out = true;
-					kn_info = "";
-					kn_info += "Решение не найдено";
 					result_dict ["C"] = (result_dict ["C"].Concat (new string[]{
-						kn_info
+						"Решение не найдено"
 					})).ToArray ();
 					return result_dict;
 				}
 				else
-				// Значение kn
+				// Значение dn
 				{
-					kn = kn_main;
-					kn_info = "";
-					kn_info += kn;
+					dn = tableDn;
+					dnText = dn.ToString ();
 					result_dict ["C"] = (result_dict ["C"].Concat (new string[]{
-						kn_info
+						dnText
 					})).ToArray ();
 				}
 				// Формируем таблицу
 				kv_next = 0.16;
-				foreach ( var v in table_kpr )
+				foreach ( var v in valveTable )
 				{
 					var jobject_file = v as JObject;
-					if (Convert.ToDouble (jobject_file.GetValue ("c")) == kn && kv_min > Convert.ToDouble (jobject_file.GetValue ("b")) && kv_next < Convert.ToDouble (jobject_file.GetValue ("b")))
+					if (Convert.ToDouble (jobject_file.GetValue ("c")) == dn && requiredKv > Convert.ToDouble (jobject_file.GetValue ("b")) && kv_next < Convert.ToDouble (jobject_file.GetValue ("b")))
 					{
 						kv_next = Convert.ToDouble (jobject_file.GetValue ("b"));
 					}
 				}
-				string kas = "";
-				int kas_count = 0;
-				foreach ( var v in table_kpr )
+				string valveName = "";
+				int matchCount = 0;
+				foreach ( var v in valveTable )
 				{
 					var jobject_file = v as JObject;
-					if (Convert.ToDouble (jobject_file.GetValue ("c")) == kn && Convert.ToDouble (jobject_file.GetValue ("b")) == kv_next)
+					if (Convert.ToDouble (jobject_file.GetValue ("c")) == dn && Convert.ToDouble (jobject_file.GetValue ("b")) == kv_next)
 					{
 						kv_next = Convert.ToDouble (jobject_file.GetValue ("b"));
-						kas = jobject_file.GetValue ("a").ToString ();
-						kas_count++;
+						valveName = jobject_file.GetValue ("a").ToString ();
+						matchCount++;
 						// Every further row of this size (another drive) gets its own nominal size,
 						// so "C" stays in step with "B".
-						if (kas_count > 1)
-							result_dict ["C"] = (result_dict ["C"].Concat (new string[]{ kn_info })).ToArray ();
+						if (matchCount > 1)
+							result_dict ["C"] = (result_dict ["C"].Concat (new string[]{ dnText })).ToArray ();
 						result_dict ["A"] = (result_dict ["A"].Concat (new string[]{
-							kas.ToString ()
+							valveName
 						})).ToArray ();
 						result_dict ["B"] = (result_dict ["B"].Concat (new string[]{
 							kv_next.ToString ()
 						})).ToArray ();
 						result_dict ["K"] = (result_dict ["K"].Concat (new string[]{
-							kn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
+							dn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
 						})).ToArray ();
 						result_dict ["L"] = (result_dict ["L"].Concat (new string[]{
 							jobject_file.GetValue ("l").ToString ()
@@ -318,24 +315,24 @@ namespace RenveTra
 				}
 				// No row matched that kv, so the first row of this size with a larger kv is taken
 				// instead.
-				if (kas_count == 0)
+				if (matchCount == 0)
 				{
-					foreach ( var v in table_kpr )
+					foreach ( var v in valveTable )
 					{
 						var jobject_file = v as JObject;
-						if (Convert.ToDouble (jobject_file.GetValue ("c")) == kn && Convert.ToDouble (jobject_file.GetValue ("b")) > kv_next)
+						if (Convert.ToDouble (jobject_file.GetValue ("c")) == dn && Convert.ToDouble (jobject_file.GetValue ("b")) > kv_next)
 						{
 							kv_next = Convert.ToDouble (jobject_file.GetValue ("b"));
-							kas = jobject_file.GetValue ("a").ToString ();
-							kas_count++;
+							valveName = jobject_file.GetValue ("a").ToString ();
+							matchCount++;
 							result_dict ["A"] = (result_dict ["A"].Concat (new string[]{
-								kas.ToString ()
+								valveName
 							})).ToArray ();
 							result_dict ["B"] = (result_dict ["B"].Concat (new string[]{
 								kv_next.ToString ()
 							})).ToArray ();
 							result_dict ["K"] = (result_dict ["K"].Concat (new string[]{
-								kn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
+								dn <= 100 ? aaRadioButton1.Checked ? "2,4 (25)" : "6 (10)" : jobject_file.GetValue ("k").ToString ()
 							})).ToArray ();
 							result_dict ["L"] = (result_dict ["L"].Concat (new string[]{
 								jobject_file.GetValue ("l").ToString ()
@@ -348,128 +345,125 @@ namespace RenveTra
 					}
 				}
 				// Формируем строку, колличество элементов в массиве
-				if (kas_count == 0)
+				if (matchCount == 0)
 				{
-					var c_table = new List<string> ();
-					if( result_dict.ContainsKey ("C") && result_dict ["C"]!=null ) c_table.AddRange( result_dict ["C"] );
-					c_table.RemoveAt (Enumerable.Count (c_table) - 1);
-					result_dict ["C"] = c_table.ToArray ();
+					var dnColumn = new List<string> ();
+					if( result_dict.ContainsKey ("C") && result_dict ["C"]!=null ) dnColumn.AddRange( result_dict ["C"] );
+					dnColumn.RemoveAt (dnColumn.Count - 1);
+					result_dict ["C"] = dnColumn.ToArray ();
 				}
 				// Recomputed for the new size, which decides whether the loop goes on.
-				kcv = d * convertTable [1, 5] * Math.Pow (18.8 / kn, 2);
+				velocity = flow * convertTable [1, 5] * Math.Pow (18.8 / dn, 2);
 			}
-			dq = new List<string> ();
-			dr = new List<string> ();
-			ds = new List<string> ();
-			dt = new List<string> ();
-			du = new List<string> ();
-			dv = new List<string> ();
-			dw = new List<string> ();
+			velocityColumn = new List<string> ();
+			authorityColumn = new List<string> ();
+			qualityColumn = new List<string> ();
+			noiseColumn = new List<string> ();
+			limitDropColumn = new List<string> ();
+			cavitationColumn = new List<string> ();
+			actualLossColumn = new List<string> ();
 			// Инициализируем
-			dq.AddRange (result_dict ["I"]);
-			dr.AddRange (result_dict ["I1"]);
-			ds.AddRange (result_dict ["I2"]);
-			dt.AddRange (result_dict ["I3"]);
-			du.AddRange (result_dict ["F"]);
-			dv.AddRange (result_dict ["G"]);
-			dw.AddRange (result_dict ["D"]);
-			for(int sa = 0; sa < Enumerable.Count (result_dict ["C"]); sa++)
+			velocityColumn.AddRange (result_dict ["I"]);
+			authorityColumn.AddRange (result_dict ["I1"]);
+			qualityColumn.AddRange (result_dict ["I2"]);
+			noiseColumn.AddRange (result_dict ["I3"]);
+			limitDropColumn.AddRange (result_dict ["F"]);
+			cavitationColumn.AddRange (result_dict ["G"]);
+			actualLossColumn.AddRange (result_dict ["D"]);
+			for(int i = 0; i < result_dict ["C"].Count (); i++)
 			{
-				// Valve pressure loss = d²·0.1/(kv²·z)/100, rounded to two decimals. Example:
-				// d=2000, kv=4, z=1 gives 400000/16/100 = 250.
-				pressure_loss = (Math.Pow (d, 2) * 0.1 / (Math.Pow (double.Parse (result_dict ["B"].GetValue (sa).ToString ()), 2) * z));
-				var ds_temp = pressure_loss / 100;
-				pressure_loss = ds_temp;
-				pressure_loss = Math.Round (pressure_loss, 2);
-				dw.Add (pressure_loss.ToString ());
-				kf = Convert.ToDouble (result_dict ["C"] [sa]);
-				kcv = d * convertTable [1, 5] * Math.Pow (18.8 / kf, 2);
-				if (kcv <= 3 || kcv >= 7)
+				// Valve pressure loss = flow²·0.1/(kv²·density)/100, rounded to two decimals. Example:
+				// flow=2000, kv=4, density=1 gives 400000/16/100 = 250.
+				double unroundedLoss = Math.Pow (flow, 2) * 0.1 / (Math.Pow (double.Parse (result_dict ["B"] [i]), 2) * density) / 100;
+				actualLoss = Math.Round (unroundedLoss, 2);
+				actualLossColumn.Add (actualLoss.ToString ());
+				finalDn = Convert.ToDouble (result_dict ["C"] [i]);
+				velocity = flow * convertTable [1, 5] * Math.Pow (18.8 / finalDn, 2);
+				if (velocity <= 3 || velocity >= 7)
 				{
 					break_out = true;
 				}
-				dq.Add (Math.Round (kcv, 2).ToString ());
+				velocityColumn.Add (Math.Round (velocity, 2).ToString ());
 				// Valve authority is the valve loss divided by the sum of the valve loss and the
 				// other drop scaled by 1/100. At 0.5 or above it is reported as good.
-				double kbv = ds_temp / (ds_temp + p2_abs / 100);
-				dr.Add (Math.Round (kbv, 2).ToString ());
-				if (kbv >= 0.5)
+				double authority = unroundedLoss / (unroundedLoss + sectionLoss / 100);
+				authorityColumn.Add (Math.Round (authority, 2).ToString ());
+				if (authority >= 0.5)
 				{
-					ds.Add ("хорошее");
+					qualityColumn.Add ("хорошее");
 				}
 				else
 				{
-					ds.Add ("плохое");
+					qualityColumn.Add ("плохое");
 				}
 				// Above 3 the report is noise, below 1.5 it is possible oscillating control, and
 				// in between it is none.
-				if (kcv > 3)
+				if (velocity > 3)
 				{
-					dt.Add ("возможен шум");
+					noiseColumn.Add ("возможен шум");
 				}
-				else if (kcv < 1.5)
+				else if (velocity < 1.5)
 				{
-					dt.Add ("возможен колебательный режим регулирования");
+					noiseColumn.Add ("возможен колебательный режим регулирования");
 				}
 				else
 				{
-					dt.Add ("нет");
+					noiseColumn.Add ("нет");
 				}
 				// Cavitation columns are filled only when both inputs are present. Otherwise "F"
 				// and "G" stay shorter than "C".
 				if (string.IsNullOrWhiteSpace (calcvTextBox1.Text) == false && string.IsNullOrWhiteSpace (calcvTextBox2.Text) == false)
 				{
-					double intv_degree = 0, v_pc = 0;
+					double cavitationFactor = 0, saturationPressure = 0;
 					// Получения интерполированное значения
 					foreach ( JObject o in dataFromFile.table8 )
 					{
 						// Looks up the coefficient for this nominal size. If the size is absent it
-						// stays 0, and k becomes 0 or negative.
-						if (kf == Convert.ToDouble (o.GetValue ("dn")))
+						// stays 0, and limitDrop becomes 0 or negative.
+						if (finalDn == Convert.ToDouble (o.GetValue ("dn")))
 						{
-							intv_degree = Convert.ToDouble (o.GetValue ("z"));
+							cavitationFactor = Convert.ToDouble (o.GetValue ("z"));
 							break;
 						}
 					}
-					double lsk = Convert.ToDouble (calcvTextBox2.Text);
-					JObject vi = dataFromFile.table9v [dataFromFile.table9v.Count - 1];
+					double temperature = Convert.ToDouble (calcvTextBox2.Text);
+					JObject saturationRow = dataFromFile.table9v [dataFromFile.table9v.Count - 1];
 					foreach ( JObject o in dataFromFile.table9v )
 					{
-						JObject ivi = o;
 						// Starting from the last row, this keeps the row with the smallest t1 that
 						// is not below the entered temperature.
-						if (Convert.ToDouble (ivi.GetValue ("t1")) <= Convert.ToDouble (vi.GetValue ("t1")) && Convert.ToDouble (ivi.GetValue ("t1")) >= lsk)
+						if (Convert.ToDouble (o.GetValue ("t1")) <= Convert.ToDouble (saturationRow.GetValue ("t1")) && Convert.ToDouble (o.GetValue ("t1")) >= temperature)
 						{
-							vi = ivi;
+							saturationRow = o;
 						}
 					}
-					v_pc = Convert.ToDouble (vi.GetValue ("ps"));
-					// k = coefficient × (inlet pressure converted with the third factor − vapour
+					saturationPressure = Convert.ToDouble (saturationRow.GetValue ("ps"));
+					// limitDrop = coefficient × (inlet pressure converted with the third factor − vapour
 					// pressure at that temperature).
-					double k = Math.Round (intv_degree * (Convert.ToDouble (calcvTextBox1.Text) * arrConvert3 [calcvComboBox1.SelectedIndex - 1] / arrConvert3 [2] - v_pc), 2);
-					du.Add (k.ToString ());
-					string kav = "Нет";
+					double limitDrop = Math.Round (cavitationFactor * (Convert.ToDouble (calcvTextBox1.Text) * arrConvert3 [calcvComboBox1.SelectedIndex - 1] / arrConvert3 [2] - saturationPressure), 2);
+					limitDropColumn.Add (limitDrop.ToString ());
+					string cavitation = "Нет";
 					// Compared against this candidate's valve loss. The pressure drop from the
 					// first input box triggers the same warning when the first option button is
 					// checked.
-					if (k < pressure_loss)
+					if (limitDrop < actualLoss)
 					{
-						kav = "Угрожает опасность кавитации";
+						cavitation = "Угрожает опасность кавитации";
 					}
-					if (eorRadioButton1.Checked && k < Convert.ToDouble (lpvTextBox1.Text) * arrConvert3 [lpvComboBox1.SelectedIndex - 1] / arrConvert3 [2])
+					if (eorRadioButton1.Checked && limitDrop < Convert.ToDouble (lpvTextBox1.Text) * arrConvert3 [lpvComboBox1.SelectedIndex - 1] / arrConvert3 [2])
 					{
-						kav = "Угрожает опасность кавитации";
+						cavitation = "Угрожает опасность кавитации";
 					}
-					dv.Add (kav);
+					cavitationColumn.Add (cavitation);
 				}
 			}
-			result_dict ["I"] = dq.ToArray ();
-			result_dict ["I1"] = dr.ToArray ();
-			result_dict ["I2"] = ds.ToArray ();
-			result_dict ["I3"] = dt.ToArray ();
-			result_dict ["F"] = du.ToArray ();
-			result_dict ["G"] = dv.ToArray ();
-			result_dict ["D"] = dw.ToArray ();
+			result_dict ["I"] = velocityColumn.ToArray ();
+			result_dict ["I1"] = authorityColumn.ToArray ();
+			result_dict ["I2"] = qualityColumn.ToArray ();
+			result_dict ["I3"] = noiseColumn.ToArray ();
+			result_dict ["F"] = limitDropColumn.ToArray ();
+			result_dict ["G"] = cavitationColumn.ToArray ();
+			result_dict ["D"] = actualLossColumn.ToArray ();
 			return result_dict;
 		}
 	}
