@@ -32,7 +32,7 @@ namespace RenveTra
             // always true and reads of D, F, E, G, K before they are filled see zero items.
             Dictionary<string, string[]> pIndex = new Dictionary<string, string[]> { { "A", new string[] { } }, { "B", new string[] { } }, { "C", new string[] { } }, { "D", new string[] { } }, { "I", new string[] { } }, { "F", new string[] { } }, { "E", new string[] { } }, { "G", new string[] { } }, { "K", new string[] { } } };//массив "координат" таблицы вывода результата
             #region Начальные данные
-            flow = inputs["p16"];
+            flow = inputs["flow"];
 
             #region Расчет перепада давления
             if (eorRadioButton1.Checked)//ABS_P2
@@ -506,15 +506,15 @@ namespace RenveTra
 
                     // A second check against the set-point limit per mode. It only ever sets the
                     // warning and never clears one set above.
-                    if (eorRadioButton1.Checked && limitDrop < inputs["p25"])
+                    if (eorRadioButton1.Checked && limitDrop < inputs["availableDrop"])
                     {
                         cavitation = "Угрожает опасность кавитации";
                     }
-                    else if (eorRadioButton2.Checked && limitDrop < inputs["p26"] - inputs["p28"])
+                    else if (eorRadioButton2.Checked && limitDrop < inputs["inletPressure"] - inputs["outletPressure"])
                     {
                         cavitation = "Угрожает опасность кавитации";
                     }
-                    else if (eorRadioButton3.Checked && limitDrop < inputs["p30"] - inputs["p32"])
+                    else if (eorRadioButton3.Checked && limitDrop < inputs["inletPressure"] - inputs["outletPressure"])
                     {
                         cavitation = "Угрожает опасность кавитации";
                     }

@@ -33,16 +33,16 @@ namespace RenveTra
                         if (checkRadioButtons(ws2GroupBox))
                         {
                             // Only the two glycol options need a concentration and temperature.
-                            // Water adds neither p14 nor p15 to newData.
+                            // Water adds neither glycolShare nor glycolTemperature to newData.
                             if (ws2RadioButton2.Checked || ws2RadioButton3.Checked)
                             {
-                                double p14 = -1;
-                                double p15 = -1;
+                                double glycolShare = -1;
+                                double glycolTemperature = -1;
 
                                 try
                                 {
-                                    p14 = Convert.ToDouble(ws2TextBox1.Text);
-                                    p15 = Convert.ToDouble(ws2TextBox2.Text);
+                                    glycolShare = Convert.ToDouble(ws2TextBox1.Text);
+                                    glycolTemperature = Convert.ToDouble(ws2TextBox2.Text);
                                 }
                                 catch (Exception)
                                 {
@@ -50,25 +50,25 @@ namespace RenveTra
                                     return;
                                 }
 
-                                // Accepted ranges are 5..65 for p14 and 0..150 for p15, both
-                                // inclusive. Out-of-range values are rejected before anything is
-                                // stored.
-                                if (p14 < 5 || p14 > 65 || p15 < 0 || p15 > 150)
+                                // Accepted ranges are 5..65 for the share and 0..150 for the
+                                // temperature, both inclusive. Out-of-range values are rejected
+                                // before anything is stored.
+                                if (glycolShare < 5 || glycolShare > 65 || glycolTemperature < 0 || glycolTemperature > 150)
                                 {
                                     MessageBox.Show("Проверьте характеристики " + (ws2RadioButton2.Checked ? "этиленгликоля" : "пропиленгликоля"), "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
                                 }
 
-                                newData.Add("p14", p14);
-                                newData.Add("p15", p15);
+                                newData.Add("glycolShare", glycolShare);
+                                newData.Add("glycolTemperature", glycolTemperature);
 
                             }
 
-                            // P30 comes either from the heat load (fvRadioButton2) or directly
+                            // The flow comes either from the heat load (fvRadioButton2) or directly
                             // from the entered flow. Exactly one of the two paths sets it.
                             if (checkRadioButtons(fvGroupBox))
                             {
-                                double P30 = 0;
+                                double flow = 0;
                                 if (fvRadioButton2.Checked)
                                 {
                                     double dT = 0;
@@ -129,13 +129,13 @@ namespace RenveTra
                                         // 2 decimals. If none of the branches above matched, dT
                                         // stays 0 here. fvComboBox2 index 0 has no entry in
                                         // arrConvert2, so it must not be the selection.
-                                        P30 =
+                                        flow =
                                             Math.Round(Convert.ToDouble(fvTextBox10.Text) *
                                                        arrConvert2[fvComboBox2.SelectedIndex - 1] * 3.6 /
                                                        (math_30_cp() * dT),2);
                                         // The computed flow is written back to the form so the
                                         // user sees the value the selection used.
-                                        fvTextBox11.Text = P30.ToString();
+                                        fvTextBox11.Text = flow.ToString();
 
                                     }
                                     else
@@ -151,7 +151,7 @@ namespace RenveTra
                                         // Column 5 of arrConvert1 converts the chosen flow unit.
                                         // As with the other combo boxes, index 0 has no row, so
                                         // SelectedIndex must be at least 1.
-                                        P30 = Convert.ToDouble(fvTextBox1.Text) * arrConvert1[fvComboBox1.SelectedIndex - 1, 5];
+                                        flow = Convert.ToDouble(fvTextBox1.Text) * arrConvert1[fvComboBox1.SelectedIndex - 1, 5];
                                     }
                                     else
                                     {
@@ -161,7 +161,7 @@ namespace RenveTra
                                 }
                                 // p30 is added on both paths, so generatedTableV always receives
                                 // it.
-                                newData.Add("p30", P30);
+                                newData.Add("flow", flow);
 
                                 if (!string.IsNullOrWhiteSpace(lpvTextBox1.Text) && !string.IsNullOrWhiteSpace(lpvTextBox2.Text))
                                 {
@@ -211,21 +211,21 @@ namespace RenveTra
                                         // second conversion does not throw.
                                         double ct = Convert.ToDouble(calcvTextBox2.Text);
                                         // Выбор ближайшей температуры t1
-                                        JObject result = dataFromFile.table9v[dataFromFile.table9v.Count - 1];
+                                        JObject saturationRow = dataFromFile.table9v[dataFromFile.table9v.Count - 1];
 
                                         foreach (JObject t in dataFromFile.table9v)
                                         {
                                             // Rounding up to the next tabulated temperature takes
                                             // the higher vapour pressure, since the pressure is
                                             // read from the chosen row.
-                                            if (Convert.ToDouble(t.GetValue("t1")) <= Convert.ToDouble(result.GetValue("t1")) && Convert.ToDouble(t.GetValue("t1")) >= ct)
-                                                result = t;
+                                            if (Convert.ToDouble(t.GetValue("t1")) <= Convert.ToDouble(saturationRow.GetValue("t1")) && Convert.ToDouble(t.GetValue("t1")) >= ct)
+                                                saturationRow = t;
                                         }
 
 
                                         // ps of the chosen row is the vapour pressure compared
                                         // with the line pressure below.
-                                        double calcWatVapPres = Convert.ToDouble(result.GetValue("ps"));
+                                        double calcWatVapPres = Convert.ToDouble(saturationRow.GetValue("ps"));
 
                                         // The entered pressure is rescaled by arrConvert3 into the
                                         // unit of arrConvert3[2] before it is compared with ps. A
@@ -238,9 +238,9 @@ namespace RenveTra
                                             return;
                                         }
 
-                                        // Each key in tableGenerator names one output column, and
+                                        // Each key in columns names one output column, and
                                         // its array holds that column's values, one per row.
-                                        Dictionary<string, string[]> tableGenerator = generatedTableV(newData);
+                                        Dictionary<string, string[]> columns = generatedTableV(newData);
                                         string[] columnsV = {"Марка регулирующего клапана", "Пропускная пособность Kvs, м3/ч",
                                                      "Номинальный диаметр DN, мм", "Фактические потери давления на полностью открытом клапане при заданном расходе ∆Рф,\n бар\n",
                                                      "Внешний авторитет клапана", "Качество регулирования", "Скорость в выходном сечении клапана V, м/с",
@@ -262,71 +262,65 @@ namespace RenveTra
                                         // The row count is the length of the longest value array.
                                         // Shorter arrays are padded below.
                                         int maxArr = -1;
-                                        for (int i = 0; i < tableGenerator.Count(); i++)
+                                        for (int i = 0; i < columns.Count(); i++)
                                         {
-                                            maxArr = maxArr < tableGenerator.ElementAt(i).Value.Count() ? tableGenerator.ElementAt(i).Value.Count() : maxArr;
+                                            maxArr = maxArr < columns.ElementAt(i).Value.Count() ? columns.ElementAt(i).Value.Count() : maxArr;
                                         }
 
                                         for (int i = 0; i < maxArr; i++)
                                         {
                                             dataGridView2.Rows.Add();
-                                            for (int j = 0; j < tableGenerator.Count(); j++)
+                                            for (int j = 0; j < columns.Count(); j++)
                                             {
-                                                int a = -1;
+                                                int dgvColumnIndex = -1;
                                                 // Keys map to the fixed column positions of
-                                                // columnsV. A key not listed leaves a at -1, which
-                                                // becomes index -1 after the increment and
-                                                // decrement.
-                                                switch (tableGenerator.ElementAt(j).Key)
+                                                // columnsV. A key not listed leaves the index at -1.
+                                                switch (columns.ElementAt(j).Key)
                                                 {
                                                     case "A":
-                                                        a = 0;
+                                                        dgvColumnIndex = 0;
                                                         break;
                                                     case "B":
-                                                        a = 1;
+                                                        dgvColumnIndex = 1;
                                                         break;
                                                     case "C":
-                                                        a = 2;
+                                                        dgvColumnIndex = 2;
                                                         break;
                                                     case "D":
-                                                        a = 3;
+                                                        dgvColumnIndex = 3;
                                                         break;
                                                     case "I1":
-                                                        a = 4;
+                                                        dgvColumnIndex = 4;
                                                         break;
                                                     case "I2":
-                                                        a = 5;
+                                                        dgvColumnIndex = 5;
                                                         break;
                                                     case "I":
-                                                        a = 6;
+                                                        dgvColumnIndex = 6;
                                                         break;
                                                     case "I3":
-                                                        a = 7;
+                                                        dgvColumnIndex = 7;
                                                         break;
                                                     case "F":
-                                                        a = 8;
+                                                        dgvColumnIndex = 8;
                                                         break;
                                                     case "G":
-                                                        a = 9;
+                                                        dgvColumnIndex = 9;
                                                         break;
                                                     case "K":
-                                                        a = 10;
+                                                        dgvColumnIndex = 10;
                                                         break;
                                                     case "L":
-                                                        a = 11;
+                                                        dgvColumnIndex = 11;
                                                         break;
                                                     case "M":
-                                                        a = 12;
+                                                        dgvColumnIndex = 12;
                                                         break;
 
                                                 }
-                                                // a is shifted up and then used as a-1, so the final
-                                                // index equals the switch value.
-                                                a++;
-
-                                                if (tableGenerator.ElementAt(j).Value.Count() > i)
+                                                if (columns.ElementAt(j).Value.Count() > i)
                                                 {
-                                                    string cellV = tableGenerator.ElementAt(j).Value[i];
+                                                    string cellV = columns.ElementAt(j).Value[i];
 
                                                     // A blank value repeats the cell from the row above,
                                                     // so a value shared by several rows is written only
@@ -336,16 +330,16 @@ namespace RenveTra
                                                     {
                                                         if (dataGridView2.Rows.Count > 1)
                                                         {
-                                                            dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[a - 1].Value = dataGridView2
+                                                            dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[dgvColumnIndex].Value = dataGridView2
                                                                 .Rows[dataGridView2.Rows.Count - 2]
-                                                                .Cells[a - 1]
+                                                                .Cells[dgvColumnIndex]
                                                                 .Value;
                                                         }
 
                                                     }
                                                     else
                                                     {
-                                                        dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[a - 1].Value = cellV;
+                                                        dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[dgvColumnIndex].Value = cellV;
                                                     }
                                                 }
                                                 else
@@ -354,10 +348,10 @@ namespace RenveTra
                                                     // way, by repeating the previous row's value.
                                                     if (dataGridView2.Rows.Count > 1)
                                                     {
-                                                        dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[a - 1].Value =
+                                                        dataGridView2.Rows[dataGridView2.Rows.Count - 1].Cells[dgvColumnIndex].Value =
                                                             dataGridView2
                                                                 .Rows[dataGridView2.Rows.Count - 2]
-                                                                .Cells[a - 1].Value;
+                                                                .Cells[dgvColumnIndex].Value;
                                                     }
                                                 }
                                             }

@@ -72,7 +72,7 @@ namespace RenveTra
 					new string[0]
 				}
 			};
-			flow = inputs ["p30"];
+			flow = inputs ["flow"];
 			// SelectedIndex−1 assumes the first combo item has no conversion factor. Selecting it
 			// gives index −1 and throws.
 			valveLoss = Convert.ToDouble (lpvTextBox1.Text) * arrConvert3 [lpvComboBox1.SelectedIndex - 1];

@@ -55,12 +55,12 @@ namespace RenveTra
                 { // Рабочая среда
                     if (ws1RadioButton2.Checked || ws1RadioButton3.Checked)
                     { // Если это смесь этиленгликоля или пропиленгликоля, то нужна процентн. доля и температура
-                        double wsCP6Value = -1;
-                        double wsCP7Value = -1;
+                        double glycolShare = -1;
+                        double glycolTemperature = -1;
                         try
                         {
-                            wsCP6Value = Convert.ToDouble(ws1TextBox1.Text);
-                            wsCP7Value = Convert.ToDouble(ws1TextBox2.Text);
+                            glycolShare = Convert.ToDouble(ws1TextBox1.Text);
+                            glycolTemperature = Convert.ToDouble(ws1TextBox2.Text);
                         }
                         catch (Exception)
                         {
@@ -68,10 +68,10 @@ namespace RenveTra
                             return;
                         }
 
-                        // The glycol share must lie in 5–65 and its temperature in 0–150; p6 and
-                        // p7 are added only after both checks pass, and the result label reads
-                        // them back later.
-                        if (wsCP6Value < 5 || wsCP6Value > 65 || wsCP7Value < 0 || wsCP7Value > 150)
+                        // The glycol share must lie in 5–65 and its temperature in 0–150; both are
+                        // added only after both checks pass, and the result label reads them back
+                        // later.
+                        if (glycolShare < 5 || glycolShare > 65 || glycolTemperature < 0 || glycolTemperature > 150)
                         {
                             MessageBox.Show("Проверьте характеристики " + (ws1RadioButton2.Checked ? "этиленгликоля" : "пропиленгликоля"), "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -81,8 +81,8 @@ namespace RenveTra
                             // dictVars.Add throws on a duplicate key, so each key must be added
                             // only once per click. This holds because dictVars is created new at
                             // the start of every click.
-                            dictVars.Add("p6", wsCP6Value);
-                            dictVars.Add("p7", wsCP7Value);
+                            dictVars.Add("glycolShare", glycolShare);
+                            dictVars.Add("glycolTemperature", glycolTemperature);
                         }
                     }
 
@@ -104,25 +104,25 @@ namespace RenveTra
                             }                            
                         } // Конец, если выбран расчетный расход
 
-                        double p16 = 0;
+                        double flow = 0;
                         if (fprRadioButton2.Checked)
                         { // Если выбран расчетный расход
                             // Design flow from heat load: load × unit factor × 3.6 divided by
                             // (math_16_cp() × temperature difference), rounded to two places. The
                             // earlier check that fprTextBox2 > fprTextBox3 rules out a negative
                             // flow and a zero divisor.
-                            p16 = Math.Round((Convert.ToDouble(fprTextBox4.Text) * arrConvert2[fprComboBox2.SelectedIndex-1] * 3.6) /
+                            flow = Math.Round((Convert.ToDouble(fprTextBox4.Text) * arrConvert2[fprComboBox2.SelectedIndex-1] * 3.6) /
                                 (math_16_cp() * (Convert.ToDouble(fprTextBox2.Text) - Convert.ToDouble(fprTextBox3.Text))), 2);
-                            fprTextBox5.Text = p16.ToString();
+                            fprTextBox5.Text = flow.ToString();
                         } // Конец, если выбран расчетный расход
                         else
                         { // Если выбран 1 расходомер
                             // The meter reading is scaled by column 5 of the row in arrConvert1
                             // that matches the chosen unit, with the same offset of 1 for the
                             // combo index.
-                            p16 = Convert.ToDouble(fprTextBox1.Text) * arrConvert1[fprComboBox1.SelectedIndex - 1, 5];
+                            flow = Convert.ToDouble(fprTextBox1.Text) * arrConvert1[fprComboBox1.SelectedIndex - 1, 5];
                         } // Конец, если выбран 1 расходомер
-                        dictVars.Add("p16", p16);
+                        dictVars.Add("flow", flow);
 
                         // Потери давления на регуляторе
                         if (eorRadioButton1.Checked)
@@ -137,27 +137,28 @@ namespace RenveTra
                             // and divided by arrConvert3[2], so every pressure compared below is
                             // in the same unit. Combo index 0 is not a unit, which is why each
                             // lookup subtracts 1.
-                            double p17 = Convert.ToDouble(lp1TextBox1.Text) * arrConvert3[lp1ComboBox1.SelectedIndex - 1] / arrConvert3[2];
-                            double p19 = Convert.ToDouble(lp1TextBox2.Text) * arrConvert3[lp1ComboBox2.SelectedIndex - 1] / arrConvert3[2];
-                            double p21 = Convert.ToDouble(lp1TextBox3.Text) * arrConvert3[lp1ComboBox3.SelectedIndex - 1] / arrConvert3[2];
-                            double p23 = Convert.ToDouble(lp1TextBox4.Text) * arrConvert3[lp1ComboBox4.SelectedIndex - 1] / arrConvert3[2];
-                            // The drop available to the regulator, p21 - p23, must be positive and
-                            // must cover p17 + p19; otherwise the inputs are rejected before
-                            // anything is added to dictVars.
-                            if (p21 <= p23 || p17 + p19 > (p21 - p23))
+                            double regulatorLoss = Convert.ToDouble(lp1TextBox1.Text) * arrConvert3[lp1ComboBox1.SelectedIndex - 1] / arrConvert3[2];
+                            double setPointDrop = Convert.ToDouble(lp1TextBox2.Text) * arrConvert3[lp1ComboBox2.SelectedIndex - 1] / arrConvert3[2];
+                            double supplyPressure = Convert.ToDouble(lp1TextBox3.Text) * arrConvert3[lp1ComboBox3.SelectedIndex - 1] / arrConvert3[2];
+                            double returnPressure = Convert.ToDouble(lp1TextBox4.Text) * arrConvert3[lp1ComboBox4.SelectedIndex - 1] / arrConvert3[2];
+                            // The drop available to the regulator, supplyPressure - returnPressure,
+                            // must be positive and must cover regulatorLoss + setPointDrop; otherwise
+                            // the inputs are rejected before anything is added to dictVars.
+                            if (supplyPressure <= returnPressure || regulatorLoss + setPointDrop > (supplyPressure - returnPressure))
                             { // Если какое-либо условие неверно
                                 MessageBox.Show("Не верно введены параметры в разделе \"Потери давления на регуляторе\"", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
-                            dictVars.Add("p17", p17);
-                            dictVars.Add("p19", p19);
-                            dictVars.Add("p21", p21);
-                            dictVars.Add("p23", p23);
-                            // p25 is the pressure left for the regulator after the other drop.
-                            // Example: p21 = 6, p23 = 2, p19 = 1.5 gives p25 = 2.5.
-                            double p25 = Math.Round(p21-p23-p19, 2);
-                            dictVars.Add("p25", p25);                            
-                            lp1TextBox5.Text = p25.ToString();
+                            dictVars.Add("regulatorLoss", regulatorLoss);
+                            dictVars.Add("setPointDrop", setPointDrop);
+                            dictVars.Add("supplyPressure", supplyPressure);
+                            dictVars.Add("returnPressure", returnPressure);
+                            // availableDrop is the pressure left for the regulator after the other drop.
+                            // Example: supplyPressure = 6, returnPressure = 2, setPointDrop = 1.5
+                            // gives availableDrop = 2.5.
+                            double availableDrop = Math.Round(supplyPressure-returnPressure-setPointDrop, 2);
+                            dictVars.Add("availableDrop", availableDrop);                            
+                            lp1TextBox5.Text = availableDrop.ToString();
                         }
                         else if (eorRadioButton2.Checked)
                         { // Если EOR-98-13 КВ
@@ -167,15 +168,15 @@ namespace RenveTra
                                 return;
                             }
 
-                            double p26 = Convert.ToDouble(lp2TextBox1.Text) * arrConvert3[lp2ComboBox1.SelectedIndex - 1] / arrConvert3[2];
-                            double p28 = Convert.ToDouble(lp2TextBox2.Text) * arrConvert3[lp2ComboBox2.SelectedIndex - 1] / arrConvert3[2];
-                            if (p26 <= p28)
+                            double inletPressure = Convert.ToDouble(lp2TextBox1.Text) * arrConvert3[lp2ComboBox1.SelectedIndex - 1] / arrConvert3[2];
+                            double outletPressure = Convert.ToDouble(lp2TextBox2.Text) * arrConvert3[lp2ComboBox2.SelectedIndex - 1] / arrConvert3[2];
+                            if (inletPressure <= outletPressure)
                             { // Если какое-либо условие неверно
                                 MessageBox.Show("Не верно введены параметры в разделе \"Потери давления на регуляторе\"", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
-                            dictVars.Add("p26", p26);
-                            dictVars.Add("p28", p28);
+                            dictVars.Add("inletPressure", inletPressure);
+                            dictVars.Add("outletPressure", outletPressure);
                         }
                         else if (eorRadioButton3.Checked)
                         {
@@ -185,15 +186,15 @@ namespace RenveTra
                                 return;
                             }
 
-                            double p30 = Convert.ToDouble(lp3TextBox1.Text) * arrConvert3[lp3ComboBox1.SelectedIndex - 1] / arrConvert3[2];
-                            double p32 = Convert.ToDouble(lp3TextBox2.Text) * arrConvert3[lp3ComboBox2.SelectedIndex - 1] / arrConvert3[2];
-                            if (p30 <= p32)
+                            double inletPressure = Convert.ToDouble(lp3TextBox1.Text) * arrConvert3[lp3ComboBox1.SelectedIndex - 1] / arrConvert3[2];
+                            double outletPressure = Convert.ToDouble(lp3TextBox2.Text) * arrConvert3[lp3ComboBox2.SelectedIndex - 1] / arrConvert3[2];
+                            if (inletPressure <= outletPressure)
                             { // Если какое-либо условие неверно
                                 MessageBox.Show("Не верно введены параметры в разделе \"Потери давления на регуляторе\"", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 return;
                             }
-                            dictVars.Add("p30", p30);
-                            dictVars.Add("p32", p32);
+                            dictVars.Add("inletPressure", inletPressure);
+                            dictVars.Add("outletPressure", outletPressure);
                         }
 
                         // Расчет регулятора на кавитацию
@@ -223,7 +224,7 @@ namespace RenveTra
 
                         // Установка параметров для результатов вычислений
                         ws1ResultLabel.Text = "Рабочая среда - " + (ws1RadioButton1.Checked ? "вода" :
-                            ((ws1RadioButton2.Checked ? "этиленгликоль " : "пропиленгликоль ") + dictVars["p6"] + "%, " + dictVars["p7"] + " °С")); // Рабочая среда с процентами и температурой
+                            ((ws1RadioButton2.Checked ? "этиленгликоль " : "пропиленгликоль ") + dictVars["glycolShare"] + "%, " + dictVars["glycolTemperature"] + " °С")); // Рабочая среда с процентами и температурой
                         maxt1ResultLabel.Text = "Максимальная температура - " + (ws1RadioButton1.Checked ? "150 °С" : "150 °С");
 
                         // This parses the same text that was checked above, so it cannot fail
@@ -264,7 +265,7 @@ namespace RenveTra
                         // generatedTableR returns one string array per letter key, and each letter
                         // is mapped to a grid column in the switch below. The keys do not follow
                         // column order, for example "I" goes to column 4 and "E" to column 6.
-                        Dictionary<string, string[]> tt9 = generatedTableR(dictVars);
+                        Dictionary<string, string[]> columns = generatedTableR(dictVars);
 
                         // Заполнение таблицы
                         dataGridView1.Columns.Clear();
@@ -292,22 +293,22 @@ namespace RenveTra
                         int maxRows1 = -1;
                         // The grid gets as many rows as the longest array, because the arrays may
                         // differ in length.
-                        for (int i = 0; i < tt9.Count(); i++)
+                        for (int i = 0; i < columns.Count(); i++)
                         {
-                            if (maxRows1 < tt9.ElementAt(i).Value.Count())
+                            if (maxRows1 < columns.ElementAt(i).Value.Count())
                             {
-                                maxRows1 = tt9.ElementAt(i).Value.Count();
+                                maxRows1 = columns.ElementAt(i).Value.Count();
                             }
                         } // Конец максимума, для заполнения строк
                         for (int i = 0; i < maxRows1; i++)
                         {
                             dataGridView1.Rows.Add();
-                            for (int j = 0; j < tt9.Count(); j++)
+                            for (int j = 0; j < columns.Count(); j++)
                             {
                                 // Any key outside the switch leaves the index at -1, and the Cells
                                 // lookup would then throw.
                                 int dgvColumnIndex = -1; // Индекс колонки в таблице dataGridView
-                                switch (tt9.ElementAt(j).Key)
+                                switch (columns.ElementAt(j).Key)
                                 { // Получение индекса колонки механически
                                     case "A":
                                         dgvColumnIndex = 0;
@@ -337,9 +338,9 @@ namespace RenveTra
                                         dgvColumnIndex = 8;
                                         break;
                                 }
-                                if (tt9.ElementAt(j).Value.Count() > i)
+                                if (columns.ElementAt(j).Value.Count() > i)
                                 {                                    
-                                    string val = tt9.ElementAt(j).Value[i];
+                                    string val = columns.ElementAt(j).Value[i];
                                     // A blank or missing entry repeats the value from the row
                                     // above, so merged groups such as one model over several rows
                                     // show on every line. On the first row nothing is copied and
