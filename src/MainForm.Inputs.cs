@@ -32,52 +32,53 @@ namespace RenveTra
             }
         }
 
-        public double math_16_cp()
+        public double regulatorFluidCp()
         {
-            double I9 = 0;
-            double h = 0;
+            double cp = 0;
+            double density = 0;
             if (ws1RadioButton1.Checked)
             {  
-                // h is computed here but then discarded, since only the heat capacity is returned.
-                Water(GetAvgT(), ref h);
-                I9 = WaterCP(GetAvgT());
+                // The density is computed here but then discarded, since only the heat capacity is
+                // returned.
+                Water(GetAvgT(), ref density);
+                cp = WaterCP(GetAvgT());
             }
             else if (ws1RadioButton2.Checked)
             {
                 // The glycol concentration is parsed from ws1TextBox1 without a check, so an empty
                 // field throws here. The radio handler enables that field only for the glycol
                 // options.
-                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref h, ref I9);
+                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref density, ref cp);
             }
             else if (ws1RadioButton3.Checked)
             {
-                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref h, ref I9);
+                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws1TextBox1.Text), ref density, ref cp);
             }
             // The property routines return heat capacity in J/(kg·K), so dividing by 1000 gives
             // kJ/(kg·K). If no coolant radio button is checked, the result is 0.
-            return I9 / 1000;
+            return cp / 1000;
         }
 
-        public double math_30_cp()
+        public double valveFluidCp()
         {
-            double E20 = 0;
-            double h = 0;
+            double cp = 0;
+            double density = 0;
             if (ws2RadioButton1.Checked)
             {
-                Water(GetAvgT(), ref h);
-                E20 = WaterCP(GetAvgT());
+                Water(GetAvgT(), ref density);
+                cp = WaterCP(GetAvgT());
             }
             else if (ws2RadioButton2.Checked)
             {
-                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref h, ref E20);
+                EthyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref density, ref cp);
             }
             else if (ws2RadioButton3.Checked)
             {
-                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref h, ref E20);
+                PropyleneGlycolProperties(GetAvgT(), double.Parse(ws2TextBox1.Text), ref density, ref cp);
             }
-            // Same as math_16_cp, but it reads the ws2 controls. The result is in kJ/(kg·K) and is
-            // 0 when no radio button is checked.
-            return E20 / 1000;
+            // Same as regulatorFluidCp, but it reads the ws2 controls. The result is in kJ/(kg·K)
+            // and is 0 when no radio button is checked.
+            return cp / 1000;
         }
 
 
@@ -111,7 +112,6 @@ namespace RenveTra
             }
 
         }
-        // -------------------------- Часть 3
         private void fprRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             #region DISABLE ZONE
@@ -400,7 +400,6 @@ namespace RenveTra
             (sender as ComboBox).Tag = (sender as ComboBox).SelectedIndex;
         }
 
-// -------------------------- Часть 2
         private void ws1RadioButton_CheckedChanged(object sender, EventArgs e)
         {
             ws1TextBox2.Enabled = ws1TextBox1.Enabled = false;

@@ -132,7 +132,7 @@ namespace RenveTra
                                         flow =
                                             Math.Round(Convert.ToDouble(fvTextBox10.Text) *
                                                        arrConvert2[fvComboBox2.SelectedIndex - 1] * 3.6 /
-                                                       (math_30_cp() * dT),2);
+                                                       (valveFluidCp() * dT),2);
                                         // The computed flow is written back to the form so the
                                         // user sees the value the selection used.
                                         fvTextBox11.Text = flow.ToString();

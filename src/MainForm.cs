@@ -108,11 +108,11 @@ namespace RenveTra
                         if (fprRadioButton2.Checked)
                         { // Если выбран расчетный расход
                             // Design flow from heat load: load × unit factor × 3.6 divided by
-                            // (math_16_cp() × temperature difference), rounded to two places. The
-                            // earlier check that fprTextBox2 > fprTextBox3 rules out a negative
+                            // (regulatorFluidCp() × temperature difference), rounded to two places.
+                            // The earlier check that fprTextBox2 > fprTextBox3 rules out a negative
                             // flow and a zero divisor.
                             flow = Math.Round((Convert.ToDouble(fprTextBox4.Text) * arrConvert2[fprComboBox2.SelectedIndex-1] * 3.6) /
-                                (math_16_cp() * (Convert.ToDouble(fprTextBox2.Text) - Convert.ToDouble(fprTextBox3.Text))), 2);
+                                (regulatorFluidCp() * (Convert.ToDouble(fprTextBox2.Text) - Convert.ToDouble(fprTextBox3.Text))), 2);
                             fprTextBox5.Text = flow.ToString();
                         } // Конец, если выбран расчетный расход
                         else
