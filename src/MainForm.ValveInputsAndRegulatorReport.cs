@@ -234,8 +234,8 @@ namespace RenveTra
                 }
                 string[] dgvColumnNames = { "Марка регулятора давления", "Пропускная пособность Kvs, м3/ч", "Номинальный диаметр DN, мм", "Фактические потери давления на полностью открытом клапане при заданном расходе ∆Рф," + "\n" + " бар" + "\n", "Диапазон настройки," + "\n" + " бар", "Скорость в выходном сечении регулятора V, м/с", "Шум, некачественное регулирование", "Предельно допустимый перепад давлений на клапане ∆Pпред, бар", "Кавитация" };
                 int[] dgvColumnWidth = { 75, 75, 35, 55, 75, 55, 55, 55, 55 };
-                List<Control> ma = splitContainer1.Panel1.Controls.OfType<Control>().ToList();
-                ma.Sort((Control c1, Control c2) => c1.TabIndex.CompareTo(c2.TabIndex));
+                List<Control> inputControls = splitContainer1.Panel1.Controls.OfType<Control>().ToList();
+                inputControls.Sort((Control c1, Control c2) => c1.TabIndex.CompareTo(c2.TabIndex));
 
 
                 // page-break-inside: avoid keeps tables and paragraphs from splitting across PDF

@@ -26,22 +26,22 @@ namespace RenveTra
                 textBox4.Text = sf.textBox2.Text;
                 sf.Dispose();
 
-                SaveFileDialog openFileDialog1 = new SaveFileDialog();
-                openFileDialog1.Filter = "pdf files (*.pdf)|*.pdf";
-                openFileDialog1.FilterIndex = 2;
-                openFileDialog1.RestoreDirectory = true;
+                SaveFileDialog sfd = new SaveFileDialog();
+                sfd.Filter = "pdf files (*.pdf)|*.pdf";
+                sfd.FilterIndex = 2;
+                sfd.RestoreDirectory = true;
 
-                if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     
                     // The existing file is deleted first. If the delete throws, the file is taken
                     // to be open elsewhere, so the user is asked to close it, the button is
                     // re-enabled and nothing is written.
-                    if (File.Exists(openFileDialog1.FileName))
+                    if (File.Exists(sfd.FileName))
                     {
                         try
                         {
-                            File.Delete(openFileDialog1.FileName);
+                            File.Delete(sfd.FileName);
                         }
                         catch (Exception)
                         {
@@ -219,17 +219,17 @@ namespace RenveTra
                     // A failure below still re-enables the button.
                     try
                     {
-                XImage xi = XImage.FromFile(vPictureBox.ImageLocation);
+                XImage image = XImage.FromFile(vPictureBox.ImageLocation);
                 // The diagram is drawn onto the last page produced from the HTML, at fixed
                 // coordinates, so it sits over whatever content the renderer placed in that area
                 // of the page.
                 XGraphics gfx = XGraphics.FromPdfPage(pdf.Pages[pdf.Pages.Count - 1]);
                 // The picture is placed 10 points from the left and 570 from the top, in a 500 by
                 // 220 box, which leaves space below for the end of an A4 page.
-                gfx.DrawImage(xi, 10, 570, 500, 220);
+                gfx.DrawImage(image, 10, 570, 500, 220);
                 gfx.Dispose();
-                xi.Dispose();
-                pdf.Save(openFileDialog1.FileName);
+                image.Dispose();
+                pdf.Save(sfd.FileName);
                     pdf.Close();
                     }
                     finally
