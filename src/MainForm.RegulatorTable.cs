@@ -30,7 +30,7 @@ namespace RenveTra
             string chosenModel = "";
             // Every key is pre-created with an empty array, so the later ContainsKey checks are
             // always true and reads of D, F, E, G, K before they are filled see zero items.
-            Dictionary<string, string[]> pIndex = new Dictionary<string, string[]> { { "A", new string[] { } }, { "B", new string[] { } }, { "C", new string[] { } }, { "D", new string[] { } }, { "I", new string[] { } }, { "F", new string[] { } }, { "E", new string[] { } }, { "G", new string[] { } }, { "K", new string[] { } } };//массив "координат" таблицы вывода результата
+            Dictionary<string, string[]> columns = new Dictionary<string, string[]> { { "A", new string[] { } }, { "B", new string[] { } }, { "C", new string[] { } }, { "D", new string[] { } }, { "I", new string[] { } }, { "F", new string[] { } }, { "E", new string[] { } }, { "G", new string[] { } }, { "K", new string[] { } } };//массив "координат" таблицы вывода результата
             #region Начальные данные
             flow = inputs["flow"];
 
@@ -112,13 +112,13 @@ namespace RenveTra
             if ((setPoint < (eorRadioButton3.Checked ? 0.16 : 0.08)) || (setPoint > 15.8))
             {
                 List<string> q = new List<string>();
-                if (pIndex.ContainsKey("I"))
+                if (columns.ContainsKey("I"))
                 {
-                    q.AddRange(pIndex["I"]);
+                    q.AddRange(columns["I"]);
                 }
                 q.AddRange(new string[] { "Решение по диапазону настройки не найдено" });
-                pIndex["I"] = q.ToArray();
-                return pIndex;
+                columns["I"] = q.ToArray();
+                return columns;
             }
             JArray rangeTable = eorRadioButton3.Checked ? dataFromFile.table63 : dataFromFile.table61;
             foreach (JObject item in rangeTable)
@@ -169,14 +169,14 @@ namespace RenveTra
             #region Диапазон настройки в столбец I
             {
                 List<string> q = new List<string>();
-                if (pIndex.ContainsKey("I"))
+                if (columns.ContainsKey("I"))
                 {
-                    q.AddRange(pIndex["I"]);
+                    q.AddRange(columns["I"]);
                 }
                 // Throws if no row contained the set point, because settingRange is still
                 // null here.
                 q.AddRange(new string[] { settingRange.GetValue("min").ToString() + "..." + settingRange.GetValue("max").ToString() });
-                pIndex["I"] = q.ToArray();
+                columns["I"] = q.ToArray();
             }
             #endregion
             #endregion
@@ -221,13 +221,13 @@ namespace RenveTra
             {
                 tableEnd = true;
                 List<string> q = new List<string>();
-                if (pIndex.ContainsKey("B"))
+                if (columns.ContainsKey("B"))
                 {
-                    q.AddRange(pIndex["B"]);
+                    q.AddRange(columns["B"]);
                 }
                 q.AddRange(new string[] { "Решение не найдено" });
-                pIndex["B"] = q.ToArray();
-                return pIndex;
+                columns["B"] = q.ToArray();
+                return columns;
             }
             #endregion
             #region Окончательный вывод Kvs
@@ -237,12 +237,12 @@ namespace RenveTra
             #region Kvs в столбец B
             {
                 List<string> q = new List<string>();
-                if (pIndex.ContainsKey("B"))
+                if (columns.ContainsKey("B"))
                 {
-                    q.AddRange(pIndex["B"]);
+                    q.AddRange(columns["B"]);
                 }
                 q.AddRange(new string[] { kvs.ToString() });
-                pIndex["B"] = q.ToArray();
+                columns["B"] = q.ToArray();
             }
             #endregion
             #region Модели с этой Kvs
@@ -280,27 +280,27 @@ namespace RenveTra
                 #region Модели в столбцы A, B и C
                 {
                     List<string> q = new List<string>();
-                    if (pIndex.ContainsKey("A"))
+                    if (columns.ContainsKey("A"))
                     {
-                        q.AddRange(pIndex["A"]);
+                        q.AddRange(columns["A"]);
                     }
                     q.AddRange(col1);
-                    pIndex["A"] = q.ToArray();
-                    if (pIndex.ContainsKey("B"))
+                    columns["A"] = q.ToArray();
+                    if (columns.ContainsKey("B"))
                     {
                         // Replaces B instead of appending, so the coefficient written just above
                         // is dropped for the matched prop values. When nothing matched, B is left
                         // empty.
-                        pIndex["B"] = col2.ToArray();
+                        columns["B"] = col2.ToArray();
                     }
                     {
                         List<string> q1 = new List<string>();
-                        if (pIndex.ContainsKey("C"))
+                        if (columns.ContainsKey("C"))
                         {
-                            q1.AddRange(pIndex["C"]);
+                            q1.AddRange(columns["C"]);
                         }
                         q1.AddRange(col3);
-                        pIndex["C"] = q1.ToArray();
+                        columns["C"] = q1.ToArray();
                     }
                 }
                 #endregion
@@ -309,12 +309,12 @@ namespace RenveTra
             #region Подбор DN по скорости
             // No project row has this coefficient in the selected range: column A gets the "not
             // found" message instead.
-            if (pIndex["C"].Count() == 0)
+            if (columns["C"].Count() == 0)
             {
-                pIndex["A"] = new string[] { "Решение не найдено" };
-                return pIndex;
+                columns["A"] = new string[] { "Решение не найдено" };
+                return columns;
             }
-            double finalDn = Convert.ToDouble(pIndex["C"][pIndex["C"].Count() - 1]);
+            double finalDn = Convert.ToDouble(columns["C"][columns["C"].Count() - 1]);
             // Derived value falls with the square of Dn: for Dn 18.8 it equals flow *
             // convertTable[1, 5], for Dn 37.6 a quarter of that. A value of 3 or more triggers the
             // loop below, which tries larger Dn.
@@ -361,25 +361,25 @@ namespace RenveTra
                 {
                     tableEnd = true;
                     List<string> q = new List<string>();
-                    if (pIndex.ContainsKey("C"))
+                    if (columns.ContainsKey("C"))
                     {
-                        q.AddRange(pIndex["C"]);
+                        q.AddRange(columns["C"]);
                     }
                     q.AddRange(new string[] { "Решение не найдено" });
-                    pIndex["C"] = q.ToArray();
-                    return pIndex;
+                    columns["C"] = q.ToArray();
+                    return columns;
                 }
                 #region Окончательный вывод DN
                 chosenDn = tableDn;
                 #region DN в столбец C
                 {
                     List<string> q = new List<string>();
-                    if (pIndex.ContainsKey("C"))
+                    if (columns.ContainsKey("C"))
                     {
-                        q.AddRange(pIndex["C"]);
+                        q.AddRange(columns["C"]);
                     }
                     q.AddRange(new string[] { chosenDn.ToString() });
-                    pIndex["C"] = q.ToArray();
+                    columns["C"] = q.ToArray();
                     if (settingRange != null)
                     {
                         #region Модель для этого DN
@@ -403,20 +403,20 @@ namespace RenveTra
                         q2.Add(chosenKvs.ToString());
                         {
                             List<string> q3 = new List<string>();
-                            if (pIndex.ContainsKey("A"))
+                            if (columns.ContainsKey("A"))
                             {
-                                q3.AddRange(pIndex["A"]);
+                                q3.AddRange(columns["A"]);
                             }
                             q3.AddRange(q1);
-                            pIndex["A"] = q3.ToArray();
+                            columns["A"] = q3.ToArray();
                             {
                                 List<string> q4 = new List<string>();
-                                if (pIndex.ContainsKey("B"))
+                                if (columns.ContainsKey("B"))
                                 {
-                                    q4.AddRange(pIndex["B"]);
+                                    q4.AddRange(columns["B"]);
                                 }
                                 q4.AddRange(q2);
-                                pIndex["B"] = q4.ToArray();
+                                columns["B"] = q4.ToArray();
                             }
                         }
                         #endregion
@@ -433,22 +433,22 @@ namespace RenveTra
             List<string> limitDropColumn = new List<string>();
             List<string> noiseColumn = new List<string>();
             List<string> cavitationColumn = new List<string>();
-            actualLossColumn.AddRange(pIndex["D"]);
-            velocityColumn.AddRange(pIndex["F"]);
-            limitDropColumn.AddRange(pIndex["G"]);
-            noiseColumn.AddRange(pIndex["E"]);
-            cavitationColumn.AddRange(pIndex["K"]);
+            actualLossColumn.AddRange(columns["D"]);
+            velocityColumn.AddRange(columns["F"]);
+            limitDropColumn.AddRange(columns["G"]);
+            noiseColumn.AddRange(columns["E"]);
+            cavitationColumn.AddRange(columns["K"]);
             // One output row per Dn in C. B is indexed in step with C, so the two columns must
             // have the same length. The reset of B after the Kvs search, combined with the appends
             // in the DN loop, keeps them aligned.
-            for (int v = 0; v < pIndex["C"].Count(); v++)
+            for (int v = 0; v < columns["C"].Count(); v++)
             {
                 // Value shown in column D, which also serves as the cavitation threshold below.
-                actualLoss = Math.Pow(flow, 2) * 0.1 / (Math.Pow(double.Parse(pIndex["B"][v]), 2) * density);
+                actualLoss = Math.Pow(flow, 2) * 0.1 / (Math.Pow(double.Parse(columns["B"][v]), 2) * density);
                 actualLoss = Math.Round((actualLoss / 100), 2);
                 actualLossColumn.Add(actualLoss.ToString());
-                finalDn = Convert.ToDouble(pIndex["C"][v]);
-                velocity = flow * convertTable[1, 5] * Math.Pow(18.8 / Convert.ToDouble(pIndex["C"][v]), 2);
+                finalDn = Convert.ToDouble(columns["C"][v]);
+                velocity = flow * convertTable[1, 5] * Math.Pow(18.8 / Convert.ToDouble(columns["C"][v]), 2);
                 if (velocity < 3)
                 {
                     tableEnd = true;
@@ -522,14 +522,14 @@ namespace RenveTra
                     cavitationColumn.Add(cavitation);
                 }
             }
-            pIndex["D"] = actualLossColumn.ToArray();
-            pIndex["F"] = velocityColumn.ToArray();
-            pIndex["E"] = noiseColumn.ToArray();
-            pIndex["G"] = limitDropColumn.ToArray();
-            pIndex["K"] = cavitationColumn.ToArray();
+            columns["D"] = actualLossColumn.ToArray();
+            columns["F"] = velocityColumn.ToArray();
+            columns["E"] = noiseColumn.ToArray();
+            columns["G"] = limitDropColumn.ToArray();
+            columns["K"] = cavitationColumn.ToArray();
             #endregion
             #endregion
-            return pIndex;
+            return columns;
         }
     }
 }
