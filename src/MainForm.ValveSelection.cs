@@ -159,8 +159,8 @@ namespace RenveTra
                                         return;
                                     }
                                 }
-                                // p30 is added on both paths, so generatedTableV always receives
-                                // it.
+                                // The flow is added on both paths, so generatedTableV always
+                                // receives it.
                                 newData.Add("flow", flow);
 
                                 if (!string.IsNullOrWhiteSpace(lpvTextBox1.Text) && !string.IsNullOrWhiteSpace(lpvTextBox2.Text))
