@@ -15,8 +15,9 @@ namespace RenveTra
         /// <summary>
         /// Builds the result table for one regulator selection. Keys A–K are output columns (A
         /// name, B Kvs, C DN, D actual pressure loss, I setting range, F velocity, E noise, G
-        /// permissible pressure drop, K cavitation); each holds one entry per candidate row. Returns early with a "not found" message in I, B or C when a lookup
-        /// fails, leaving later columns empty.
+        /// permissible pressure drop, K cavitation); each holds one entry per candidate row.
+        /// Returns early with a "not found" message in I, B or C when a lookup fails, leaving
+        /// later columns empty.
         /// </summary>
         private Dictionary<string, string[]> generatedTableR(Dictionary<string, double> inputs)
         {
@@ -315,9 +316,9 @@ namespace RenveTra
                 return columns;
             }
             double finalDn = Convert.ToDouble(columns["C"][columns["C"].Count() - 1]);
-            // Derived value falls with the square of Dn: for Dn 18.8 it equals flow *
-            // convertTable[1, 5], for Dn 37.6 a quarter of that. A value of 3 or more triggers the
-            // loop below, which tries larger Dn.
+            // The outlet velocity falls with the square of Dn: for Dn 18.8 it equals flow *
+            // convertTable[1, 5], for Dn 37.6 a quarter of that. A velocity of 3 or more triggers
+            // the loop below, which tries larger Dn.
             double velocity = flow * convertTable[1, 5] * Math.Pow(18.8 / finalDn, 2);
             double actualLoss = 1;
             // From here the flag marks the end of table 10: only a Dn that is already the last one

@@ -84,8 +84,7 @@ namespace RenveTra
 			else if (ws2RadioButton2.Checked)
 			{
 				double glycolShare = Convert.ToDouble (ws2TextBox1.Text);
-				// Glycol property tables are looked up at the temperature rounded to the nearest
-				// 10.
+				// Glycol properties are taken at the temperature rounded to the nearest 10.
 				double avgT = Math.Round (GetAvgT () / 10.0) * 10;
 				double heatCapacity = 0;
 				EthyleneGlycolProperties (avgT, glycolShare, ref density, ref heatCapacity);
@@ -372,8 +371,8 @@ namespace RenveTra
 			actualLossColumn.AddRange (result_dict ["D"]);
 			for(int i = 0; i < result_dict ["C"].Count (); i++)
 			{
-				// Valve pressure loss = flow²·0.1/(kv²·density)/100, rounded to two decimals. Example:
-				// flow=2000, kv=4, density=1 gives 400000/16/100 = 250.
+				// Valve pressure loss = flow²·0.1/(kv²·density)/100, rounded to two decimals.
+				// Example: flow=2000, kv=4, density=1 gives 400000/16/100 = 250.
 				double unroundedLoss = Math.Pow (flow, 2) * 0.1 / (Math.Pow (double.Parse (result_dict ["B"] [i]), 2) * density) / 100;
 				actualLoss = Math.Round (unroundedLoss, 2);
 				actualLossColumn.Add (actualLoss.ToString ());
@@ -438,8 +437,8 @@ namespace RenveTra
 						}
 					}
 					saturationPressure = Convert.ToDouble (saturationRow.GetValue ("ps"));
-					// limitDrop = coefficient × (inlet pressure converted with the third factor − vapour
-					// pressure at that temperature).
+					// limitDrop = coefficient × (inlet pressure converted with the third factor −
+					// vapour pressure at that temperature).
 					double limitDrop = Math.Round (cavitationFactor * (Convert.ToDouble (calcvTextBox1.Text) * arrConvert3 [calcvComboBox1.SelectedIndex - 1] / arrConvert3 [2] - saturationPressure), 2);
 					limitDropColumn.Add (limitDrop.ToString ());
 					string cavitation = "Нет";
